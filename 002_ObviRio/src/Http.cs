@@ -9,13 +9,13 @@ namespace ObviRio
 {
     internal static class Http
     {
-        public static string Post(string url, string postBody, CancellationToken cancellationToken, string contentType = "application/xml", string acceptType = "application/xml", Action<string> log = null)
+        public static string Post(string url, string postBody, CancellationToken cancellationToken, string contentType = "application/xml", string acceptType = "application/xml", Action<string> WriteLog = null)
         {
             byte[] postBodyBytes;
             // The body is encoded as ASCII, so characters outside that range go out as '?';
             // ContentLength is the byte count.
             HttpWebRequest httpRequest = CreateHttpRequest(url, postBody, contentType, acceptType, out postBodyBytes);
-            log.Write(String.Format("POST Request: URL: '{0}', Body: {1}", url, postBody));
+            WriteLog.Write(String.Format("POST Request: URL: '{0}', Body: {1}", url, postBody));
 
             // Checked before opening the request stream, so a cancelled call never starts sending.
             cancellationToken.ThrowIfCancellationRequested();
@@ -40,7 +40,7 @@ namespace ObviRio
                 }
             // Network or HTTP errors surface here wrapped in AggregateException.
             var result = sendPostTask.Result;
-            log.Write(String.Format("POST Response: {0}", result) + Environment.NewLine);
+            WriteLog.Write(String.Format("POST Response: {0}", result) + Environment.NewLine);
             return result;
         }
 

@@ -1,7 +1,6 @@
 using System;
 using System.Xml.Linq;
 using System.Threading;
-using ObviRio.Helpers;
 
 namespace ObviRio
 {

@@ -1,5 +1,5 @@
 using ObviRio;
-using SlimCDLib;
+using SlimCDTypeLib;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Xml.Serialization;

@@ -10,7 +10,7 @@ using System.Diagnostics;
 using System.Threading.Tasks;
 using System.Threading;
 
-using TaldeToTypeLib;
+using SlimCDTypeLib;
 
 namespace LanbeNix
 {
@@ -20,7 +20,7 @@ namespace LanbeNix
         public IWebProxy Proxy = null;
         public bool UsePreconfigProxy = false;
         public POSVPNProcessTransactionAsyncReply ProcessTransactionAsyncInternalReply = null;
-        public TaldeToTypeLib.DeviceTransactionReply ProcessTransactionInternalReply = null;
+        public SlimCDTypeLib.DeviceTransactionReply ProcessTransactionInternalReply = null;
 
         public string Guid = "";
 
