@@ -23,6 +23,10 @@ namespace Exerciser_for_VPN
         /// </summary>
         Dictionary<String, List<VPNPinpad>> VPNIDPinPads = new Dictionary<String, List<VPNPinpad>>();
 
+        /// <summary>
+        /// True while code is changing the combo boxes, so handlers can ignore selection events
+        /// raised by those changes.
+        /// </summary>
         private bool pinpad_combobox_loading = false;
 
         public frmMain()
@@ -357,6 +361,7 @@ namespace Exerciser_for_VPN
                 _isVeriFone = true;
             }
         }
+        private delegate void FormResultsDelegate(DeviceFormReplyBase reply);
         /// <summary>
         /// May be called from a non-UI thread. In that case it re-invokes itself on the text box's
         /// thread, because Windows Forms controls may only be touched from their owning thread.

@@ -9,83 +9,6 @@ namespace Exerciser_for_VPN
 {
     public partial class frmMain : Form
     {
-        ComboBox cmbPinPadID_WebMgdConfig;
-        ComboBox cmbVPNId_WebMgdConfig;
-
-        // Asynchronous By Callback Tab (SwipeTransaction API)
-        CheckBox chkBlindCredit_AsyncSwipe;
-        TextBox txtPassword_AsyncSwipe;
-        TextBox txtUsername_AsyncSwipe;
-        TextBox txtKey_AsyncSwipe;
-        TextBox txtProduct_AsyncSwipe;
-        TextBox txtPriceID_AsyncSwipe;
-        TextBox txtSiteID_AsyncSwipe;
-        TextBox txtClientID_AsyncSwipe;
-        TextBox txtAmount_AsyncSwipe;
-        ComboBox cmbTransType_AsyncSwipe;
-        CheckBox chkTest_AsyncSwipe;
-        TextBox txtVPNPassword_AsyncSwipe;
-        TextBox txtVPNUsername_AsyncSwipe;
-        TextBox txtVPNID_AsyncSwipe;
-        TextBox txtDLLClass_AsyncSwipe;
-        TextBox txtPort_AsyncSwipe;
-        CheckBox chkSLL_AsyncSwipe;
-        CheckBox chkDoCashBack_AsyncSwipe;
-        CheckBox chkAllowSwiped_AsyncSwipe;
-        CheckBox chkAllowEMV_AsyncSwipe;
-        CheckBox chkSignature_AsyncSwipe;
-        CheckBox chkReceipt_AsyncSwipe;
-        CheckBox chkTotals_AsyncSwipe;
-        CheckBox chkSurcharge_AsyncSwipe;
-        CheckBox chkLoyaltyCard_AsyncSwipe;
-        CheckBox chkGiftCard_AsyncSwipe;
-        CheckBox chkCreditCard_AsyncSwipe;
-        CheckBox chkPinDebit_AsyncSwipe;
-        CheckBox chkGatherTip_AsyncSwipe;
-        TextBox txtSwipedReceiptThreshold_AsyncSwipe;
-        ComboBox cmbContactLess_AsyncSwipe;
-
-        // Asynchronous By Callback Tab (KeyedTransaction API
-        CheckBox chkBlindCredit_AsyncKey;
-        TextBox txtPassword_AsyncKey;
-        TextBox txtUsername_AsyncKey;
-        TextBox txtKey_AsyncKey;
-        TextBox txtProduct_AsyncKey;
-        TextBox txtPriceID_AsyncKey;
-        TextBox txtSiteID_AsyncKey;
-        TextBox txtClientID_AsyncKey;
-        TextBox txtAmount_AsyncKey;
-        ComboBox cmbTransType_AsyncKey;
-        CheckBox chkTest_AsyncKey;
-        TextBox txtVPNPassword_AsyncKey;
-        TextBox txtVPNUsername_AsyncKey;
-        TextBox txtVPNID_AsyncKey;
-        TextBox txtDLLClass_AsyncKey;
-        TextBox txtPort_AsyncKey;
-        CheckBox chkSLL_AsyncKey;
-        CheckBox chkCVV2Prompt_AsyncKey;
-        CheckBox chkAddressPrompt_AsyncKey;
-        CheckBox chkZipPrompt_AsyncKey;
-        CheckBox chkSignature_AsyncKey;
-        CheckBox chkReceipt_AsyncKey;
-        CheckBox chkTotals_AsyncKey;
-        CheckBox chkSurcharge_AsyncKey;
-        CheckBox chkGiftCard_AsyncKey;
-        CheckBox chkCreditCard_AsyncKey;
-        CheckBox chkGatherTip_AsyncKey;
-        TextBox txtSwipedReceiptThreshold_AsyncKey;
-
-        // Web Managed Configuration Tab
-        CheckBox chkTest_WebMgdConfig;
-        TextBox txtPassword_WebMgdConfig;
-        TextBox txtUsername_WebMgdConfig;
-        CheckBox chkRequireEncryption_AsyncKey;
-        TextBox txtNOCVMSignatureThreshold_Async;
-        TextBox txtNOCVMSignatureThreshold_Sync;
-        CheckBox chkQuickChip_AsyncSwipe;
-        CheckBox chkConvenienceFee_AsyncSwipe;
-        CheckBox chkConvenienceFee_AsyncKey;
-
         /// <summary>
         /// Starts a swiped, chip or contactless sale from the Async Swipe tab and shows progress
         /// through callbacks. The VPN username, VPN ID, DLL class and port must be non-blank before
@@ -660,24 +583,5 @@ namespace Exerciser_for_VPN
             }
             return false;
         }
-
-        private string vpn_id;
-        private string vpn_username;
-        private string vpn_password;
-        private string guid;
-        /// <summary>
-        /// Maps each VPN ID to its pinpads. It is replaced wholesale by each reply and read by the
-        /// VPN ID selection handler.
-        /// </summary>
-        private Dictionary<string, List<VPNPinpad>> VPNIDPinPads;
-        /// <summary>
-        /// True while code is changing the combo boxes, so handlers can ignore selection events
-        /// raised by those changes.
-        /// </summary>
-        private bool pinpad_combobox_loading;
-        private int port;
-
-        frmAsyncByCallback AsyncByCallback;
-        frmAsyncByPolling AsyncByPolling;
     }
 }

@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using LanbeNix;
 using System.Net.Security;
 using SlimCD;
+using SlimCDTypeLib;
 
 namespace Exerciser_for_VPN
 {
@@ -597,6 +598,8 @@ namespace Exerciser_for_VPN
             // The second argument is passed as 0. The reply's description becomes the message body
             // and its response becomes the caption.
             replyClass = slimCDPOSVPN.ConnectTest(connectRequest, 0);
+            ResetDeviceMake();
+            SetDeviceMake(replyClass.devicemake ?? "");
             MessageBox.Show(replyClass.description, replyClass.response);
         }
 

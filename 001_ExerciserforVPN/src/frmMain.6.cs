@@ -106,6 +106,11 @@ namespace Exerciser_for_VPN
 
         }
 
+        /// <summary>
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
         protected override void Dispose(bool disposing)
         {
             // components is null when the designer created no components, so it is checked first.

@@ -1,5 +1,3 @@
-extern alias ShortVersion_3_3_0;
-
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -7,17 +5,10 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Timers;
 
-using ShortVersion_3_3_0;
-
 namespace Exerciser_for_VPN
 {
     public partial class frmMain : Form
     {
-        public frmMain()
-        {
-            InitializeComponent();
-        }
-
         /// <summary>
         /// Creates every control, then finishes setup through InitializeComponentPart2 to Part5, in
         /// that order.
@@ -618,6 +609,7 @@ namespace Exerciser_for_VPN
             this.pcAsyncOrNot.Size = new System.Drawing.Size(964, 696);
             this.pcAsyncOrNot.SizeMode = System.Windows.Forms.TabSizeMode.Fixed;
             this.pcAsyncOrNot.TabIndex = 2;
+            this.pcAsyncOrNot.Selecting += new System.Windows.Forms.TabControlCancelEventHandler(this.tabControl1_Selecting);
             // 
             // tabSynchronous
             // 

@@ -1333,6 +1333,7 @@ namespace Exerciser_for_VPN
             this.groupBoxInput.Size = new System.Drawing.Size(471, 64);
             this.groupBoxInput.TabIndex = 21;
             this.groupBoxInput.TabStop = false;
+            this.groupBoxInput.VisibleChanged += new System.EventHandler(this.groupBoxInput_VisibleChanged);
             // 
             // textBoxFormat
             // 
@@ -1376,6 +1377,7 @@ namespace Exerciser_for_VPN
             this.radioButtonNumeric.TabStop = true;
             this.radioButtonNumeric.Text = "Numeric";
             this.radioButtonNumeric.UseVisualStyleBackColor = true;
+            this.radioButtonNumeric.CheckedChanged += new System.EventHandler(this.radioButtonInput_CheckedChanged);
             // 
             // radioButtonAlpha
             // 
@@ -1387,6 +1389,7 @@ namespace Exerciser_for_VPN
             this.radioButtonAlpha.TabStop = true;
             this.radioButtonAlpha.Text = "Alpha";
             this.radioButtonAlpha.UseVisualStyleBackColor = true;
+            this.radioButtonAlpha.CheckedChanged += new System.EventHandler(this.radioButtonInput_CheckedChanged);
             // 
             // textBoxMaxLength
             // 
@@ -1405,6 +1408,7 @@ namespace Exerciser_for_VPN
             this.radioButtonSignature.TabStop = true;
             this.radioButtonSignature.Text = "Signature";
             this.radioButtonSignature.UseVisualStyleBackColor = true;
+            this.radioButtonSignature.CheckedChanged += new System.EventHandler(this.radioButtonInput_CheckedChanged);
             // 
             // labelMaxLength
             // 
@@ -1432,6 +1436,7 @@ namespace Exerciser_for_VPN
             this.radioButtonTAndC.TabStop = true;
             this.radioButtonTAndC.Text = "T&&C";
             this.radioButtonTAndC.UseVisualStyleBackColor = true;
+            this.radioButtonTAndC.CheckedChanged += new System.EventHandler(this.radioButtonInput_CheckedChanged);
             // 
             // textBoxTCFileName
             // 

@@ -27,6 +27,7 @@ namespace Exerciser_for_VPN
             this.dataGridViewControls.Name = "dataGridViewControls";
             this.dataGridViewControls.Size = new System.Drawing.Size(654, 155);
             this.dataGridViewControls.TabIndex = 10;
+            this.dataGridViewControls.EditingControlShowing += new System.Windows.Forms.DataGridViewEditingControlShowingEventHandler(this.dataGridViewControls_EditingControlShowing);
             // 
             // ControlType
             // 
@@ -158,6 +159,7 @@ namespace Exerciser_for_VPN
             this.radioButtonLineItem.TabIndex = 11;
             this.radioButtonLineItem.Text = "Line Item";
             this.radioButtonLineItem.UseVisualStyleBackColor = true;
+            this.radioButtonLineItem.CheckedChanged += new System.EventHandler(this.radioButtonLineItem_CheckedChanged);
             // 
             // radioButtonBottomLine
             // 
@@ -168,6 +170,7 @@ namespace Exerciser_for_VPN
             this.radioButtonBottomLine.TabIndex = 10;
             this.radioButtonBottomLine.Text = "Bottom Line";
             this.radioButtonBottomLine.UseVisualStyleBackColor = true;
+            this.radioButtonBottomLine.CheckedChanged += new System.EventHandler(this.radioButtonLineItem_CheckedChanged);
             // 
             // radioButtonScrollingLine
             // 
@@ -178,6 +181,7 @@ namespace Exerciser_for_VPN
             this.radioButtonScrollingLine.TabIndex = 9;
             this.radioButtonScrollingLine.Text = "Scrolling Line w/Total";
             this.radioButtonScrollingLine.UseVisualStyleBackColor = true;
+            this.radioButtonScrollingLine.CheckedChanged += new System.EventHandler(this.radioButtonLineItem_CheckedChanged);
             // 
             // labelTotalLine
             // 
@@ -289,6 +293,7 @@ namespace Exerciser_for_VPN
             this.checkBoxIsInput.TabIndex = 20;
             this.checkBoxIsInput.Text = "Input";
             this.checkBoxIsInput.UseVisualStyleBackColor = true;
+            this.checkBoxIsInput.CheckedChanged += new System.EventHandler(this.checkBoxIsInput_CheckedChanged);
             // 
             // frmMain
             // 

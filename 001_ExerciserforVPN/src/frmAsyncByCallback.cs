@@ -1,0 +1,75 @@
+using System;
+using System.Windows.Forms;
+using SlimCDTypeLib;
+
+namespace Exerciser_for_VPN
+{
+    /// <summary>
+    /// Shows the status lines and the final result that SlimCDPOSVPN's callbacks deliver for an
+    /// asynchronous sale. The callbacks may come from a worker thread, and the first status may
+    /// come before the form is shown.
+    /// </summary>
+    public class frmAsyncByCallback : Form
+    {
+        private readonly TextBox txtLog;
+
+        public bool Test { get; set; }
+        public string Username { get; set; }
+        public string Password { get; set; }
+        public string Guid { get; set; }
+
+        public frmAsyncByCallback()
+        {
+            txtLog = new TextBox();
+            txtLog.Multiline = true;
+            txtLog.ReadOnly = true;
+            txtLog.ScrollBars = ScrollBars.Vertical;
+            txtLog.Dock = DockStyle.Fill;
+            Controls.Add(txtLog);
+            Text = "Async Transaction (Callback)";
+            ClientSize = new System.Drawing.Size(460, 320);
+        }
+
+        public void UpdateStatus(string status)
+        {
+            AddLine(txtLog, "Status: " + status);
+        }
+
+        public void ShowResult(DeviceTransactionReply reply)
+        {
+            AddLine(txtLog, ResultText(reply));
+        }
+
+        /// <summary>
+        /// The result lines shown by both async forms.
+        /// </summary>
+        internal static string ResultText(DeviceTransactionReply reply)
+        {
+            return "Response: " + reply.response + Environment.NewLine
+                + "Description: " + reply.description + Environment.NewLine
+                + "Approved: " + reply.approved + Environment.NewLine
+                + "AuthCode: " + reply.authcode + Environment.NewLine
+                + "GateID: " + reply.gateid + Environment.NewLine
+                + "Approved Amount: " + reply.approvedamt + Environment.NewLine
+                + "Card Type: " + reply.cardtype + Environment.NewLine
+                + "Last 4: " + reply.last4;
+        }
+
+        /// <summary>
+        /// Adds a line from any thread. Before the text box has a window the text is kept in its
+        /// Text and shown once the form opens.
+        /// </summary>
+        internal static void AddLine(TextBox box, string line)
+        {
+            if (!box.IsHandleCreated)
+            {
+                box.Text += line + Environment.NewLine;
+                return;
+            }
+            if (box.InvokeRequired)
+                box.BeginInvoke(new Action<TextBox, string>(AddLine), box, line);
+            else
+                box.AppendText(line + Environment.NewLine);
+        }
+    }
+}
