@@ -1,0 +1,118 @@
+using System.Linq;
+using System.Windows.Forms;
+using Exerciser_for_VPN;
+using Xunit;
+
+// frmMain's own rules, with no dialog opened.
+[Collection("Gateway")]
+public class ExerciserTests
+{
+    [Fact]
+    public void ProcessorChoiceFillsEveryTab()
+    {
+        using (var form = Ui.Shown())
+        {
+            var boxes = new[] { "SyncSwipe", "SyncKey", "AsyncSwipe", "AsyncKey", "TestConn", "Reboot", "Reset", "WebMgdConfig" }
+                .Select(tab => form.Get<ComboBox>("cmbProcessor_" + tab)).ToArray();
+            boxes[2].SelectedIndex = boxes[2].Items.IndexOf("TSYS Test");
+
+            Assert.All(boxes, box => Assert.Equal("TSYS Test", box.SelectedItem));
+            Assert.Equal("1111", form.Get<TextBox>("txtVPNUsername_Reset").Text);
+            Assert.Equal("<VISA_TEST_PASSWORD>", form.Get<TextBox>("txtPassword_Receipt").Text);
+            Assert.Equal("249949344", form.Get<TextBox>("txtSiteID_WebMgdConfig").Text);
+            Assert.Equal("149", form.Get<TextBox>("txtPriceID_SyncKey").Text);
+            Assert.True(form.Get<CheckBox>("chkTest_TestConn").Checked);
+
+            boxes[0].SelectedIndex = boxes[0].Items.IndexOf("Slim CD 1032");
+            Assert.Equal("<TRANSACTION_KEY_1032>", form.Get<TextBox>("txtKey_AsyncKey").Text);
+            Assert.False(form.Get<CheckBox>("chkTest_Receipt").Checked);
+        }
+    }
+
+    [Fact]
+    public void ProfileClearEmptiesTheDeviceFields()
+    {
+        using (var form = Ui.Shown())
+        {
+            form.Get<TextBox>("txtVPNID_Reset").Text = "TEST1";
+            form.Get<TextBox>("txtKey_SyncSwipe").Text = "key";
+            form.Get<TextBox>("txtOwnersUsername_WebMgdConfig").Text = "1032";
+            form.Press("btnProfileClear_Click");
+            Assert.Equal("", form.Get<TextBox>("txtVPNID_Reset").Text);
+            Assert.Equal("", form.Get<TextBox>("txtKey_SyncSwipe").Text);
+            Assert.Equal("", form.Get<TextBox>("txtOwnersUsername_WebMgdConfig").Text);
+        }
+    }
+
+    [Fact]
+    public void FormsTabFollowsTheRecordedDeviceMake()
+    {
+        using (var form = Ui.Shown())
+        {
+            var tabs = form.Get<TabControl>("pcAsyncOrNot");
+            var formsTab = form.Get<TabPage>("tabForms");
+
+            form.Call("ResetDeviceMake");
+            form.Call("SetDeviceMake", "ingnar");
+            tabs.SelectedTab = formsTab;
+            Application.DoEvents();
+            Assert.True(form.Get<CheckBox>("checkBoxIsInput").Visible);
+            Assert.False(form.Get<CheckBox>("checkBoxIsSignature").Visible);
+            Assert.True(form.Get<RadioButton>("radioButtonScrollingLine").Checked);
+            Assert.True(form.Get<TextBox>("textBoxTotalLine").Visible);
+            Assert.False(form.Get<TextBox>("textBoxLineItemControlID").Visible);
+            Assert.Equal(9, form.Get<NumericUpDown>("numericUpDownLineItem").Maximum);
+
+            form.Get<CheckBox>("checkBoxIsInput").Checked = true;
+            Assert.True(form.Get<GroupBox>("groupBoxInput").Visible);
+            Assert.True(form.Get<RadioButton>("radioButtonNumeric").Checked);
+            Assert.True(form.Get<TextBox>("textBoxMask").Visible);
+            form.Get<RadioButton>("radioButtonSignature").Checked = true;
+            Assert.False(form.Get<TextBox>("textBoxMask").Visible);
+            Assert.True(form.Get<TextBox>("textBoxSignaturePrompt").Visible);
+            form.Get<RadioButton>("radioButtonLineItem").Checked = true;
+            Assert.True(form.Get<NumericUpDown>("numericUpDownLineItem").Visible);
+            Assert.False(form.Get<TextBox>("textBoxTotalLine").Visible);
+
+            tabs.SelectedIndex = 0;
+            form.Call("ResetDeviceMake");
+            form.Call("SetDeviceMake", "VeriFone");
+            tabs.SelectedTab = formsTab;
+            Application.DoEvents();
+            Assert.True(form.Get<CheckBox>("checkBoxIsSignature").Visible);
+            Assert.False(form.Get<CheckBox>("checkBoxIsInput").Visible);
+            Assert.False(form.Get<RadioButton>("radioButtonScrollingLine").Visible);
+            Assert.True(form.Get<TextBox>("textBoxLineItemControlID").Visible);
+            Assert.Equal(999, form.Get<NumericUpDown>("numericUpDownLineItem").Maximum);
+        }
+    }
+
+    [Fact]
+    public void GridTypeChoiceSetsTheRowsCells()
+    {
+        using (var form = Ui.Shown())
+        {
+            form.Call("ResetDeviceMake");
+            form.Call("SetDeviceMake", "INGNAR");
+            form.Get<TabControl>("pcAsyncOrNot").SelectedTab = form.Get<TabPage>("tabForms");
+            Application.DoEvents();
+            var grid = form.Get<DataGridView>("dataGridViewControls");
+            grid.CurrentCell = grid.Rows[0].Cells["ControlType"];
+            grid.BeginEdit(true);
+            var editor = (ComboBox)grid.EditingControl;
+
+            editor.SelectedItem = "Radio";
+            var cells = grid.Rows[0].Cells;
+            Assert.False(cells["ControlGroup"].ReadOnly);
+            Assert.False(cells["ControlChecked"].ReadOnly);
+            Assert.True(cells["ControlClear"].ReadOnly);
+            Assert.True(((DataGridViewCheckBoxCell)cells["ControlClear"]).ThreeState);
+
+            editor.SelectedItem = "Label";
+            Assert.True(cells["ControlGroup"].ReadOnly);
+            Assert.True(((DataGridViewCheckBoxCell)cells["ControlChecked"]).ThreeState);
+            Assert.False(((DataGridViewCheckBoxCell)cells["ControlClear"]).ThreeState);
+            Assert.False(cells["ControlClear"].ReadOnly);
+        }
+    }
+}
