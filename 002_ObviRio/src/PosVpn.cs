@@ -67,24 +67,17 @@ namespace ObviRio
         /// <inheritdoc />
         public void Dispose()
         {
-            // The semaphore is disposed before the polling task is cancelled and awaited. That
-            // task releases the semaphore in its finally block once it stops.
-            if (TransactionSemaphore != null) TransactionSemaphore.Dispose();
             lock (_txnContextAccess)
             {
-                // The two early returns skip the "Disposed" log line below.
-                if (TxnContext == null) return;
-                if (TxnContext.StatusCheckTokenSource == null) return;
-                TxnContext.StatusCheckTokenSource.Cancel();
-                if (TxnContext.StatusCheckTaskObj != null)
-                {
-                    // This blocks until polling stops. If the token cancels the task, Wait throws
-                    // an AggregateException out of Dispose.
-                    TxnContext.StatusCheckTaskObj.Wait();
-                    TxnContext.StatusCheckTaskObj.Dispose();
-                }
-                TxnContext.StatusCheckTokenSource.Dispose();
+                // Cancelling stops the polling task, which then releases the semaphore in its
+                // finally block. The lock is not held while waiting, because that block takes it.
+                if (TxnContext != null && TxnContext.StatusCheckTokenSource != null)
+                    try { TxnContext.StatusCheckTokenSource.Cancel(); } catch (ObjectDisposedException) { }
             }
+            // The semaphore is disposed only once no transaction holds it any more, so the polling
+            // task never releases a disposed semaphore.
+            TransactionSemaphore.WaitOne();
+            TransactionSemaphore.Dispose();
             WriteLog(GetType().Name + ".Dispose: Disposed.");
         }
 
@@ -334,7 +327,9 @@ namespace ObviRio
                 };
                 var cancellationToken = txnContext.StatusCheckTokenSource.Token;
                 
-                txnContext.StatusCheckTaskObj = Task.Run(()=> StatusCheckTask(txnContext, cancellationToken), cancellationToken);
+                // The token is not given to Task.Run: a task cancelled before it starts would never
+                // run the finally block that releases the semaphore.
+                txnContext.StatusCheckTaskObj = Task.Run(()=> StatusCheckTask(txnContext, cancellationToken));
                 TxnContext = txnContext;
             }
         }
@@ -391,8 +386,7 @@ namespace ObviRio
                 ReturnResponse(statusReply, txnContext);
                 WriteLog(nameof(StatusCheckTask) + ": " + "No more status messages is expected. Exiting.");
 
-                // Clearing these fields lets a later Dispose find no token source and return
-                // without waiting on this task.
+                // Clearing these fields lets a later Dispose find no token source left to cancel.
                 txnContext.StatusCheckTokenSource.Dispose();
                 txnContext.StatusCheckTokenSource = null;
                 txnContext.StatusCheckTaskObj = null;
