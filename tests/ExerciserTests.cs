@@ -1,6 +1,10 @@
+using System;
+using System.Diagnostics;
 using System.Linq;
 using System.Windows.Forms;
 using Exerciser_for_VPN;
+using LanbeNix;
+using SlimCDTypeLib;
 using Xunit;
 
 // frmMain's own rules, with no dialog opened.
@@ -113,6 +117,73 @@ public class ExerciserTests
             Assert.True(((DataGridViewCheckBoxCell)cells["ControlChecked"]).ThreeState);
             Assert.False(((DataGridViewCheckBoxCell)cells["ControlClear"]).ThreeState);
             Assert.False(cells["ControlClear"].ReadOnly);
+        }
+        }
+
+    [Fact]
+    public void VpnIdsAndPinPadsFillTheBoxesAndAPadsProfileFillsEveryTab()
+    {
+        using (var form = Ui.Shown())
+        {
+            form.Get<TextBox>("txtUsername_WebMgdConfig").Text = "1032";
+            form.Get<TextBox>("txtPassword_WebMgdConfig").Text = "<PASSWORD_1032>";
+            form.Get<CheckBox>("chkTest_WebMgdConfig").Checked = true;
+            form.Press("btnGetClientVPNIDsAndPinPads_Click");
+
+            var boxes = form.Get<ComboBox>("cmbVPNId_WebMgdConfig");
+            var pads = form.Get<ComboBox>("cmbPinPadID_WebMgdConfig");
+            Assert.Equal(new[] { "TEST1 (Test lane 1)" }, boxes.Items.Cast<object>().Select(item => item.ToString()));
+            Assert.Equal(2, pads.Items.Count);
+            Assert.Equal("TEST1", form.Get<TextBox>("txtVPNID_Reboot").Text);
+            Assert.Equal("VERIFONE", form.Get<TextBox>("txtDLLClass_SyncSwipe").Text);
+            Assert.Equal("9001", form.Get<TextBox>("txtPort_AsyncKey").Text);
+
+            pads.SelectedIndex = 1;
+            Assert.Equal("INGENICO", form.Get<TextBox>("txtDLLClass_TestConn").Text);
+            Assert.Equal("12000", form.Get<TextBox>("txtPort_Reset").Text);
+            Assert.Equal("1032", form.Get<TextBox>("txtOwnersUsername_WebMgdConfig").Text);
+        }
+    }
+
+    [Fact]
+    public void GetReceiptShowsTheReceiptOfASale()
+    {
+        var sale = new SlimCDPOSVPN { Test = true }.ProcessTransaction(SlimCDPOSVPNJobTests.Pad(), new DeviceTransactionConfig(), SlimCDPOSVPNJobTests.Sale("42.00"));
+        using (var form = Ui.Shown())
+        {
+            form.Get<TextBox>("txtUsername_Receipt").Text = "1032";
+            form.Get<TextBox>("txtPassword_Receipt").Text = "<PASSWORD_1032>";
+            form.Get<CheckBox>("chkTest_Receipt").Checked = true;
+            form.Get<TextBox>("txtGateID_Receipt").Text = sale.gateid;
+            form.Press("btnGetReceipt_Click");
+
+            var receipt = form.Get<RichTextBox>("txtReceiptAsText_Receipt").Text;
+            Assert.Contains(sale.gateid, receipt);
+            Assert.Contains("42.00", receipt);
+            Assert.Contains(sale.authcode, receipt);
+        }
+    }
+
+    [Fact]
+    public void PollingFormStopsAtTheFinalReply()
+    {
+        var client = new SlimCDPOSVPN { Test = true };
+        client.ProcessTransactionAsync(SlimCDPOSVPNJobTests.Pad(), new DeviceTransactionConfig(), SlimCDPOSVPNJobTests.Sale("8.00"));
+        using (var polling = new frmAsyncByPolling { Test = true, Username = "1032", Password = "<PASSWORD_1032>", Guid = client.ProcessTransactionAsyncInternalReply.guid })
+        {
+            polling.Show();
+            var log = polling.Get<TextBox>("txtLog");
+            var clock = Stopwatch.StartNew();
+            while (!log.Text.Contains("Response:") && clock.Elapsed < TimeSpan.FromSeconds(20))
+                Application.DoEvents();
+            var shown = log.Text;
+            clock.Restart();
+            while (clock.Elapsed < TimeSpan.FromSeconds(1.5))
+                Application.DoEvents();
+
+            Assert.Equal(shown, log.Text);
+            Assert.Contains("Status: INSERT, SWIPE OR TAP CARD" + Environment.NewLine + "Status: PROCESSING" + Environment.NewLine + "Response: Success", shown);
+            Assert.Contains("Approved Amount: 8.00", shown);
         }
     }
 }
