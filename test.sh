@@ -2,6 +2,7 @@
 # Builds everything and runs all the tests under mono (on a virtual display where there is none).
 set -euo pipefail
 cd "$(dirname "$0")"
+dotnet build examples/ObviRioExample -nologo -v q
 dotnet build tests/Tests.csproj -nologo -v q
 runner="$HOME/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
 display=(); [ -n "${DISPLAY:-}" ] || display=(xvfb-run -a -s "-screen 0 1400x1000x24")
