@@ -11,7 +11,7 @@ namespace Exerciser_for_VPN
     /// </summary>
     public class frmAsyncByCallback : Form
     {
-        private readonly TextBox txtLog;
+        protected readonly TextBox txtLog;
 
         public bool Test { get; set; }
         public string Username { get; set; }
@@ -40,10 +40,7 @@ namespace Exerciser_for_VPN
             AddLine(txtLog, ResultText(reply));
         }
 
-        /// <summary>
-        /// The result lines shown by both async forms.
-        /// </summary>
-        internal static string ResultText(DeviceTransactionReply reply)
+        private static string ResultText(DeviceTransactionReply reply)
         {
             return "Response: " + reply.response + Environment.NewLine
                 + "Description: " + reply.description + Environment.NewLine
@@ -59,7 +56,7 @@ namespace Exerciser_for_VPN
         /// Adds a line from any thread. Before the text box has a window the text is kept in its
         /// Text and shown once the form opens.
         /// </summary>
-        internal static void AddLine(TextBox box, string line)
+        private static void AddLine(TextBox box, string line)
         {
             if (!box.IsHandleCreated)
             {

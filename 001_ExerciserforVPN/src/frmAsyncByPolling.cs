@@ -7,29 +7,17 @@ namespace Exerciser_for_VPN
 {
     /// <summary>
     /// Follows an asynchronous sale by its guid: once shown, it asks CheckTransactionStatus every
-    /// half second, shows each new status, and stops at the final reply, which it shows.
+    /// half second, shows each new status, and stops at the final reply, which it shows. It shows
+    /// them as the callback form does.
     /// </summary>
-    public class frmAsyncByPolling : Form
+    public class frmAsyncByPolling : frmAsyncByCallback
     {
-        private readonly TextBox txtLog;
         private readonly Timer timer;
         private string lastStatus;
 
-        public bool Test { get; set; }
-        public string Username { get; set; }
-        public string Password { get; set; }
-        public string Guid { get; set; }
-
         public frmAsyncByPolling()
         {
-            txtLog = new TextBox();
-            txtLog.Multiline = true;
-            txtLog.ReadOnly = true;
-            txtLog.ScrollBars = ScrollBars.Vertical;
-            txtLog.Dock = DockStyle.Fill;
-            Controls.Add(txtLog);
             Text = "Async Transaction (Polling)";
-            ClientSize = new System.Drawing.Size(460, 320);
             timer = new Timer();
             timer.Interval = 500;
             timer.Tick += timer_Tick;
@@ -67,11 +55,11 @@ namespace Exerciser_for_VPN
                 if (reply.description != lastStatus)
                 {
                     lastStatus = reply.description;
-                    frmAsyncByCallback.AddLine(txtLog, "Status: " + reply.description);
+                    UpdateStatus(reply.description);
                 }
                 return false;
             }
-            frmAsyncByCallback.AddLine(txtLog, frmAsyncByCallback.ResultText(reply));
+            ShowResult(reply);
             return true;
         }
     }
