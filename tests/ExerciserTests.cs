@@ -164,15 +164,24 @@ public class ExerciserTests
         }
     }
 
-    [Fact]
-    public void PollingFormStopsAtTheFinalReply()
+    [Theory]
+    [InlineData("btnProcessTransactionAsyncWithCallback_Click", "AsyncSwipe", "AsyncByCallback", "INSERT, SWIPE OR TAP CARD")]
+    [InlineData("btnProcessTransactionAsyncWithPolling_Click", "AsyncSwipe", "AsyncByPolling", "INSERT, SWIPE OR TAP CARD")]
+    [InlineData("btnProcessKeyedTransactionAsyncWithCallback_Click", "AsyncKey", "AsyncByCallback", "ENTER CARD NUMBER")]
+    [InlineData("btnProcessKeyedTransactionAsyncWithPolling_Click", "AsyncKey", "AsyncByPolling", "ENTER CARD NUMBER")]
+    public void AsyncSaleWindowShowsEachStatusThenStopsAtTheResult(string button, string tab, string window, string firstStatus)
     {
-        var client = new SlimCDPOSVPN { Test = true };
-        client.ProcessTransactionAsync(SlimCDPOSVPNJobTests.Pad(), new DeviceTransactionConfig(), SlimCDPOSVPNJobTests.Sale("8.00"));
-        using (var polling = new frmAsyncByPolling { Test = true, Username = "1032", Password = "<PASSWORD_1032>", Guid = client.ProcessTransactionAsyncInternalReply.guid })
+        using (var form = Ui.Shown())
         {
-            polling.Show();
-            var log = polling.Get<TextBox>("txtLog");
+            form.Get<ComboBox>("cmbProcessor_" + tab).SelectedIndex = 0;
+            form.Get<CheckBox>("chkTest_" + tab).Checked = true;
+            form.Get<TextBox>("txtVPNID_" + tab).Text = "TEST1";
+            form.Get<TextBox>("txtDLLClass_" + tab).Text = "VERIFONE";
+            form.Get<TextBox>("txtPort_" + tab).Text = "9001";
+            form.Get<TextBox>("txtAmount_" + tab).Text = "8.00";
+            form.Press(button);
+
+            var log = form.Get<frmAsyncByCallback>(window).Get<TextBox>("txtLog");
             var clock = Stopwatch.StartNew();
             while (!log.Text.Contains("Response:") && clock.Elapsed < TimeSpan.FromSeconds(20))
                 Application.DoEvents();
@@ -182,8 +191,9 @@ public class ExerciserTests
                 Application.DoEvents();
 
             Assert.Equal(shown, log.Text);
-            Assert.Contains("Status: INSERT, SWIPE OR TAP CARD" + Environment.NewLine + "Status: PROCESSING" + Environment.NewLine + "Response: Success", shown);
+            Assert.Contains("Status: " + firstStatus + Environment.NewLine + "Status: PROCESSING" + Environment.NewLine + "Response: Success", shown);
             Assert.Contains("Approved Amount: 8.00", shown);
+            form.Get<frmAsyncByCallback>(window).Dispose();
         }
     }
 }
