@@ -53,13 +53,7 @@ public class ExerciserTests
     {
         using (var form = Ui.Shown())
         {
-            var tabs = form.Get<TabControl>("pcAsyncOrNot");
-            var formsTab = form.Get<TabPage>("tabForms");
-
-            form.Call("ResetDeviceMake");
-            form.Call("SetDeviceMake", "ingnar");
-            tabs.SelectedTab = formsTab;
-            Application.DoEvents();
+            form.OpenFormsTabFor("ingnar");
             Assert.True(form.Get<CheckBox>("checkBoxIsInput").Visible);
             Assert.False(form.Get<CheckBox>("checkBoxIsSignature").Visible);
             Assert.True(form.Get<RadioButton>("radioButtonScrollingLine").Checked);
@@ -78,11 +72,7 @@ public class ExerciserTests
             Assert.True(form.Get<NumericUpDown>("numericUpDownLineItem").Visible);
             Assert.False(form.Get<TextBox>("textBoxTotalLine").Visible);
 
-            tabs.SelectedIndex = 0;
-            form.Call("ResetDeviceMake");
-            form.Call("SetDeviceMake", "VeriFone");
-            tabs.SelectedTab = formsTab;
-            Application.DoEvents();
+            form.OpenFormsTabFor("VeriFone");
             Assert.True(form.Get<CheckBox>("checkBoxIsSignature").Visible);
             Assert.False(form.Get<CheckBox>("checkBoxIsInput").Visible);
             Assert.False(form.Get<RadioButton>("radioButtonScrollingLine").Visible);
@@ -96,10 +86,7 @@ public class ExerciserTests
     {
         using (var form = Ui.Shown())
         {
-            form.Call("ResetDeviceMake");
-            form.Call("SetDeviceMake", "INGNAR");
-            form.Get<TabControl>("pcAsyncOrNot").SelectedTab = form.Get<TabPage>("tabForms");
-            Application.DoEvents();
+            form.OpenFormsTabFor("INGNAR");
             var grid = form.Get<DataGridView>("dataGridViewControls");
             grid.CurrentCell = grid.Rows[0].Cells["ControlType"];
             grid.BeginEdit(true);

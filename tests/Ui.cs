@@ -16,6 +16,19 @@ internal static class Ui
 
     public static void Press(this frmMain form, string handler) => form.Call(handler, form, EventArgs.Empty);
 
+    /// <summary>
+    /// Records the device make as a connection test does, then opens the Forms tab afresh.
+    /// </summary>
+    public static void OpenFormsTabFor(this frmMain form, string deviceMake)
+    {
+        var tabs = form.Get<TabControl>("pcAsyncOrNot");
+        tabs.SelectedIndex = 0;
+        form.Call("ResetDeviceMake");
+        form.Call("SetDeviceMake", deviceMake);
+        tabs.SelectedTab = form.Get<TabPage>("tabForms");
+        Application.DoEvents();
+    }
+
     public static frmMain Shown()
     {
         var form = new frmMain();
