@@ -41,10 +41,16 @@ public class ExerciserTests
             form.Get<TextBox>("txtVPNID_Reset").Text = "TEST1";
             form.Get<TextBox>("txtKey_SyncSwipe").Text = "key";
             form.Get<TextBox>("txtOwnersUsername_WebMgdConfig").Text = "1032";
+            var boxes = new[] { "chkAllowEMVRefund_AsyncSwipe", "chkAllowEMVRefund_SyncSwipe", "chkAllowEMVRefund_WebMgdConfig", "chkMerchantDecision_WebMgdConfig" }
+                .Select(name => form.Get<CheckBox>(name)).ToArray();
+            foreach (var box in boxes) box.Checked = true;
+            form.Get<ComboBox>("cmbContactLess_AsyncSwipe").SelectedIndex = 0;
             form.Press("btnProfileClear_Click");
             Assert.Equal("", form.Get<TextBox>("txtVPNID_Reset").Text);
             Assert.Equal("", form.Get<TextBox>("txtKey_SyncSwipe").Text);
             Assert.Equal("", form.Get<TextBox>("txtOwnersUsername_WebMgdConfig").Text);
+            Assert.All(boxes, box => Assert.False(box.Checked));
+            Assert.Equal(-1, form.Get<ComboBox>("cmbContactLess_AsyncSwipe").SelectedIndex);
         }
     }
 

@@ -71,6 +71,19 @@ public class SlimCDPOSVPNJobTests
     }
 
     [Fact]
+    public void CancelledKeyedSaleEndsInItsResult()
+    {
+        var done = new ManualResetEvent(false);
+        DeviceTransactionReply result = null;
+        _client.ProcessKeyedTransactionAsync(Pad(), new DeviceKeyedTransactionConfig(), Sale("4.00"), 0, reply => { result = reply; done.Set(); });
+        _client.CancelTransaction(new DeviceCancelTransactionRequest { guid = _client.ProcessTransactionAsyncInternalReply.guid, vpn_username = "1032", vpn_password = "<PASSWORD_1032>" });
+
+        Assert.True(done.WaitOne(TimeSpan.FromSeconds(20)));
+        Assert.Equal("FAIL", result.response);
+        Assert.Equal("CUSTOMER CANCELLED", result.description);
+    }
+
+    [Fact]
     public void VpnIdsAndPinPadsListOnlyLiveBoxesAndPads()
     {
         var reply = _client.GetClientVPNIDsAndPinPads(new POSVPNGetClientVPNIDsRequest("1032", "<PASSWORD_1032>"));

@@ -511,6 +511,15 @@ namespace Exerciser_for_VPN
                     configXML.cfg_swipeReceiptThreshold = "25.00";
                     txtSwipedReceiptThreshold_SyncSwipe.Text = "25.00";
                 }
+                try
+                {
+                    configXML.cfg_NOCVM_SignatureThreshold = Double.Parse(txtNOCVMSignatureThreshold_Sync.Text).ToString();
+                }
+                catch
+                {
+                    configXML.cfg_NOCVM_SignatureThreshold = "50.00";
+                    txtNOCVMSignatureThreshold_Sync.Text = "50.00";
+                }
 
                 DeviceTransactionRequest transactionXML = new DeviceTransactionRequest();
                 transactionXML.username = txtUsername_SyncSwipe.Text;

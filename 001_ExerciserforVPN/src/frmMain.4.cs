@@ -83,15 +83,14 @@ namespace Exerciser_for_VPN
             host2.cfg_signature = chkSignature_AsyncSwipe.Checked ? "1" : "0";
             host2.cfg_quickchip = chkQuickChip_AsyncSwipe.Checked ? "1" : "0";
             host2.cfg_contactlessMode = cmbContactLess_AsyncSwipe.Text;
+            host2.cfg_requireEncryption = chkRequireEncryption_AsyncSwipe.Checked ? "1" : "0";
             // Unparsable text falls back to "25.00" and the box is rewritten to match. A value
             // that parses round-trips through double, so "25.50" is sent as "25.5" and uses the
             // culture's decimal separator.
             try { host2.cfg_swipeReceiptThreshold = double.Parse(txtSwipedReceiptThreshold_AsyncSwipe.Text).ToString(); } catch { host2.cfg_swipeReceiptThreshold = "25.00"; txtSwipedReceiptThreshold_AsyncSwipe.Text = "25.00"; };
-            // This swipe-by-callback path reads the _Sync threshold box, while the polling path
-            // reads _Async. Unparsable text falls back to "50.00" and the box is rewritten to
-            // match. Parsed values are re-emitted with the current culture's ToString, so "50.00"
-            // is sent as "50".
-            try { host2.cfg_NOCVM_SignatureThreshold = double.Parse(txtNOCVMSignatureThreshold_Sync.Text).ToString(); } catch { host2.cfg_NOCVM_SignatureThreshold = "50.00"; txtNOCVMSignatureThreshold_Sync.Text = "50.00"; };
+            // Unparsable text falls back to "50.00" and the box is rewritten to match. Parsed
+            // values are re-emitted with the current culture's ToString, so "50.00" is sent as "50".
+            try { host2.cfg_NOCVM_SignatureThreshold = double.Parse(txtNOCVMSignatureThreshold_Async.Text).ToString(); } catch { host2.cfg_NOCVM_SignatureThreshold = "50.00"; txtNOCVMSignatureThreshold_Async.Text = "50.00"; };
             DeviceTransactionRequest host3 = new DeviceTransactionRequest();
             host3.username = txtUsername_AsyncSwipe.Text;
             host3.password = txtPassword_AsyncSwipe.Text;
@@ -211,6 +210,7 @@ namespace Exerciser_for_VPN
             host2.cfg_signature = chkSignature_AsyncSwipe.Checked ? "1" : "0";
             host2.cfg_quickchip = chkQuickChip_AsyncSwipe.Checked ? "1" : "0";
             host2.cfg_contactlessMode = cmbContactLess_AsyncSwipe.Text;
+            host2.cfg_requireEncryption = chkRequireEncryption_AsyncSwipe.Checked ? "1" : "0";
             try { host2.cfg_swipeReceiptThreshold = double.Parse(txtSwipedReceiptThreshold_AsyncSwipe.Text).ToString(); } catch { host2.cfg_swipeReceiptThreshold = "25.00"; txtSwipedReceiptThreshold_AsyncSwipe.Text = "25.00"; };
             try { host2.cfg_NOCVM_SignatureThreshold = double.Parse(txtNOCVMSignatureThreshold_Async.Text).ToString(); } catch { host2.cfg_NOCVM_SignatureThreshold = "50.00"; txtNOCVMSignatureThreshold_Async.Text = "50.00"; };
             DeviceTransactionRequest host3 = new DeviceTransactionRequest();

@@ -142,8 +142,6 @@ namespace Exerciser_for_VPN
                                 this.chkAllowEMV_WebMgdConfig.Checked =
                                     yes_or_no(foundPinpad.cfg_emvEnabled);
                             
-                            // EMV refund is filled here, but btnProfileClear_Click never resets
-                            // these boxes, so they keep the last profile's value after a clear.
                             this.chkAllowEMVRefund_AsyncSwipe.Checked =
                                 this.chkAllowEMVRefund_SyncSwipe.Checked =
                                 this.chkAllowEMVRefund_WebMgdConfig.Checked =
@@ -267,8 +265,7 @@ namespace Exerciser_for_VPN
                                     yes_or_no(foundPinpad.cfg_addressprompt);
 
                             // Connectivity status and merchant decision appear only on the
-                            // Web-Managed tab. A clear resets connectivity status but leaves
-                            // merchant decision unchanged.
+                            // Web-Managed tab.
                             this.chkConnectivityStatus_WebMgdConfig.Checked = yes_or_no(foundPinpad.cfg_emvConnectivityStatus);
                             this.chkMerchantDecision_WebMgdConfig.Checked = yes_or_no(foundPinpad.cfg_emvMerchantDecision);
 
@@ -387,6 +384,11 @@ namespace Exerciser_for_VPN
             this.chkAllowEMV_WebMgdConfig.Checked =
                 false;
 
+            this.chkAllowEMVRefund_AsyncSwipe.Checked =
+            this.chkAllowEMVRefund_SyncSwipe.Checked =
+            this.chkAllowEMVRefund_WebMgdConfig.Checked =
+                false;
+
             this.chkAllowSwiped_AsyncSwipe.Checked =
             this.chkAllowSwiped_SyncSwipe.Checked =
             this.chkAllowSwiped_WebMgdConfig.Checked =
@@ -496,9 +498,9 @@ namespace Exerciser_for_VPN
                 false;
 
             this.chkConnectivityStatus_WebMgdConfig.Checked = false;
+            this.chkMerchantDecision_WebMgdConfig.Checked = false;
 
-            // The AsyncSwipe contactless combobox is not reset here, so it keeps its last
-            // selection after a clear.
+            this.cmbContactLess_AsyncSwipe.SelectedIndex =
             this.cmbContactLess_SyncSwipe.SelectedIndex =
             this.cmbContactLess_WebMgdConfig.SelectedIndex =
                 -1;

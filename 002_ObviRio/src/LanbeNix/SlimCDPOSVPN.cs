@@ -1028,8 +1028,8 @@ namespace LanbeNix
                 ProcessTransactionInternalReply.response = "";
 
                 // The loop ends once a final reply sets a non-empty response, or when the deadline
-                // passes. Unlike the card-present loop, every FAIL/CANCEL description here keeps
-                // polling.
+                // passes. As in the card-present loop, a FAIL/CANCEL description keeps polling
+                // unless it reads "CUSTOMER CANCELLED".
                 while ( ( ProcessTransactionInternalReply.response == "" ) && ( DateTime.Now < endTime ) )
                 {
                     DeviceTransactionStatusRequest sreq = new DeviceTransactionStatusRequest ();
@@ -1038,7 +1038,7 @@ namespace LanbeNix
                     sreq.vpn_password = connectrequest.vpn_password;
                     DeviceTransactionStatusReply statreply = CheckTransactionStatus ( sreq );
 
-                    if ( statreply.response.ToUpper ().Contains ( "STATUS" ) || ( statreply.response.ToUpper ().Contains ( "FAIL" ) && statreply.description.ToUpper ().Contains ( "CANCEL" ) ) )
+                    if ( statreply.response.ToUpper ().Contains ( "STATUS" ) || ( statreply.response.ToUpper ().Contains ( "FAIL" ) && statreply.description.ToUpper ().Contains ( "CANCEL" ) && !statreply.description.ToUpper ().Contains ( "CUSTOMER CANCELLED" ) ) )
                     {
                         Log( "CheckTransactionStatus returned STATUS" );
 
