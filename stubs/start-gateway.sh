@@ -4,7 +4,6 @@
 #
 #   stubs/start-gateway.sh [PORT] [DATAFILE]   start (PORT defaults to 8765; DATAFILE to stubs/gateway-data.xml)
 #   stubs/start-gateway.sh stop                stop the stand-in this script started
-#   GATEWAY_FOREGROUND=1 stubs/start-gateway.sh [PORT]   run in the foreground instead
 #
 # Once: makes a CA and a server certificate for every gateway host under stubs/.certs/ (git-ignored)
 # and exports it as PKCS#12 in a form Mono reads. Every start: trusts the CA for Mono's
@@ -22,7 +21,7 @@ PFX="$CERTS/gateway.p12"
 PFX_PASSWORD="standin"
 PID_FILE="$RUN/gateway.pid"
 LOG_FILE="$RUN/gateway.log"
-HOSTS="test-devices.example test-drivers.example test.terminalgateway.example device-gateway.example terminalgateway.example stats.example test-stats.example trans.example test-trans.example"
+HOSTS="test-devices.example test-drivers.example test.terminalgateway.example device-gateway.example terminalgateway.example stats.example test-stats.example"
 
 stop_running() {
     if [ -f "$PID_FILE" ]; then
@@ -122,12 +121,6 @@ fi
 
 stop_running
 mkdir -p "$RUN"
-
-if [ -n "${GATEWAY_FOREGROUND:-}" ]; then
-    echo "export http_proxy=http://127.0.0.1:$PORT"
-    echo "export https_proxy=http://127.0.0.1:$PORT"
-    exec mono "$EXE" "$PORT" "$DATA" --pfx "$PFX" --pfx-password "$PFX_PASSWORD"
-fi
 
 nohup mono "$EXE" "$PORT" "$DATA" --pfx "$PFX" --pfx-password "$PFX_PASSWORD" > "$LOG_FILE" 2>&1 < /dev/null &
 echo $! > "$PID_FILE"

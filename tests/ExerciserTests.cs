@@ -111,7 +111,7 @@ public class ExerciserTests
             Assert.False(((DataGridViewCheckBoxCell)cells["ControlClear"]).ThreeState);
             Assert.False(cells["ControlClear"].ReadOnly);
         }
-        }
+    }
 
     [Fact]
     public void VpnIdsAndPinPadsFillTheBoxesAndAPadsProfileFillsEveryTab()

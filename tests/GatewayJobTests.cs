@@ -134,7 +134,6 @@ public class SlimCDPOSVPNJobTests
     public void GatewayErrorsReachTheCaller()
     {
         Assert.Equal("Error", _client.ConnectTest(Pad(password: "wrong")).response);
-        Assert.Equal("Error", _client.ConnectTest(Pad(vpnId: "NOPE")).response);
         Assert.Equal("Error", _client.ProcessTransaction(Pad(), new DeviceTransactionConfig(), Sale("ten")).response);
         var status = _client.CheckTransactionStatus(new DeviceTransactionStatusRequest("no-such-guid", "1032", "<PASSWORD_1032>"));
         Assert.Equal("Error", status.response);

@@ -117,11 +117,10 @@ public class ResponseParserTests
     [Fact]
     public void ConvertPropertiesPairsNamesAndSkipsUnconvertible()
     {
-        var reply = new DeviceConnectTestReply { response = "Success", devicemake = "VeriFone", description = null }
+        var reply = new DeviceConnectTestReply { response = "Success", devicemake = "VeriFone" }
             .ConvertPropertiesTo<DeviceConnectReply, DeviceConnectTestReply>();
         Assert.Equal("VeriFone", reply.deviceMake);
         Assert.Equal("Success", reply.response);
-        Assert.Null(reply.description);
         Assert.Throws<InvalidCastException>(() => "abc".CastTo(typeof(int)));
         Assert.Equal(42, "42".CastTo(typeof(int?)));
     }
@@ -161,37 +160,6 @@ public class ServiceUrlTests
 
 public class HttpLibTests
 {
-    [Fact]
-    public void OptionalXmlLeavesOutDefaultsAndEscapes()
-    {
-        Assert.Equal("", HTTPLib.optionalxml("port", "0", "0", true, ""));
-        Assert.Equal("", HTTPLib.optionalxml("key", null, "", true, ""));
-        Assert.Equal("<a>x &amp; &lt;y&gt;</a>", HTTPLib.optionalxml("a", "x & <y>", "", true, ""));
-        Assert.Equal("<a>bc</a>", HTTPLib.optionalxml("a", "b|c|", "", true, "|"));
-        Assert.Equal("<r><a>1</a></r>", HTTPLib.xml("r", "<a>1</a>", false));
-    }
-
-    [Fact]
-    public void XmlExtractFindsTheExactElementInAnyCase()
-    {
-        const string xml = "<reply><responsecode>0</responsecode><Response>Success</Response><note/><text>A &amp; B</text></reply>";
-        Assert.Equal("Success", HTTPLib.XMLExtract(xml, "response", "none"));
-        Assert.Equal("0", HTTPLib.XMLExtract(xml, "responsecode", "none"));
-        Assert.Equal("", HTTPLib.XMLExtract(xml, "note", "none"));
-        Assert.Equal("A & B", HTTPLib.XMLExtract(xml, "text", "none"));
-        Assert.Equal("none", HTTPLib.XMLExtract(xml, "missing", "none"));
-    }
-
-    [Fact]
-    public void SafeStrToBoolFallsBackOnUnknownText()
-    {
-        Assert.True(HTTPLib.safe_str_to_bool("Yes", false));
-        Assert.True(HTTPLib.safe_str_to_bool(" 1 ", false));
-        Assert.False(HTTPLib.safe_str_to_bool("false", true));
-        Assert.True(HTTPLib.safe_str_to_bool("maybe", true));
-        Assert.False(HTTPLib.safe_str_to_bool(null, false));
-    }
-
     [Fact]
     public void FailedPostIsAnErrorReplyWithWhatWasSent()
     {

@@ -82,7 +82,7 @@ namespace ObviRio
         }
 
         /// <summary>
-        /// A null log makes every write a no-op, so log is optional throughout Post.
+        /// A null log makes every write a no-op, so WriteLog is optional throughout Post.
         /// </summary>
         private static void Write(this Action<string> log, string message)
         {

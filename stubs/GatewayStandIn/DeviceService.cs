@@ -263,13 +263,10 @@ namespace GatewayStandIn
                     GateId = gateId,
                     Username = connection.User.Username,
                     Merchant = connection.User.Merchant,
-                    VpnId = connection.Pad.Box.VpnClientCn,
-                    PinPadId = connection.Pad["id"],
                     TransType = transType,
                     Amount = amount,
                     Gratuity = gratuity,
                     CardType = card[0],
-                    First6 = card[1],
                     Last4 = card[2],
                     EntryMode = entryMode,
                     AuthCode = authCode,
@@ -682,13 +679,10 @@ namespace GatewayStandIn
         public int GateId { get; set; }
         public string Username { get; set; }
         public string Merchant { get; set; }
-        public string VpnId { get; set; }
-        public string PinPadId { get; set; }
         public string TransType { get; set; }
         public decimal Amount { get; set; }
         public decimal Gratuity { get; set; }
         public string CardType { get; set; }
-        public string First6 { get; set; }
         public string Last4 { get; set; }
         public string EntryMode { get; set; }
         public string AuthCode { get; set; }

@@ -33,11 +33,6 @@ namespace GatewayStandIn
         /// </summary>
         public static readonly string[] StatsHosts = { "stats.example", "test-stats.example" };
 
-        /// <summary>
-        /// Transaction service hosts: named by the code and in the certificate, but not served (404).
-        /// </summary>
-        public static readonly string[] TransHosts = { "trans.example", "test-trans.example" };
-
         private readonly object _connectionsLock = new object();
         private readonly List<TcpClient> _connections = new List<TcpClient>();
         private TcpListener _listener;
@@ -218,7 +213,7 @@ namespace GatewayStandIn
                         reply = HttpReply.Text(500, "Internal Server Error", "Gateway stand-in error: " + e.Message);
                     }
                     bool close = request.WantsClose || reply.Status == 502;
-                    reply.Write(stream, close, request.Method == "HEAD");
+                    reply.Write(stream, close);
                     if (close) return;
                 }
             }
@@ -246,8 +241,7 @@ namespace GatewayStandIn
 
         private static bool IsKnownHost(string host)
         {
-            return Array.IndexOf(DeviceHosts, host) >= 0 || Array.IndexOf(StatsHosts, host) >= 0
-                   || Array.IndexOf(TransHosts, host) >= 0;
+            return Array.IndexOf(DeviceHosts, host) >= 0 || Array.IndexOf(StatsHosts, host) >= 0;
         }
 
         /// <summary>
@@ -268,10 +262,6 @@ namespace GatewayStandIn
             else if (Array.IndexOf(StatsHosts, request.Host) >= 0)
             {
                 reply = Receipts.Handle(request);
-            }
-            else if (Array.IndexOf(TransHosts, request.Host) >= 0)
-            {
-                reply = HttpReply.Text(404, "Not Found", "Gateway stand-in: the transaction service is not served");
             }
             else
             {

@@ -71,7 +71,6 @@ namespace GatewayStandIn
                 {
                     var box = new VpnBoxData
                     {
-                        Owner = user,
                         VpnClientCn = Attr(boxElement, "VpnClientCn"),
                         Alias = Attr(boxElement, "Alias") ?? Attr(boxElement, "VpnClientCn"),
                         Alive = IsTrue(Attr(boxElement, "Alive") ?? "true"),
@@ -139,7 +138,6 @@ namespace GatewayStandIn
 
     public class VpnBoxData
     {
-        public GatewayUser Owner { get; set; }
         public string VpnClientCn { get; set; }
         public string Alias { get; set; }
         public bool Alive { get; set; }

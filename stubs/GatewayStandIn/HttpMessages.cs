@@ -125,33 +125,12 @@ namespace GatewayStandIn
         private static string StripPort(string hostAndPort)
         {
             var host = hostAndPort.Trim();
-            if (host.StartsWith("[")) return host.ToLowerInvariant();
             int colon = host.LastIndexOf(':');
             return (colon < 0 ? host : host.Substring(0, colon)).ToLowerInvariant();
         }
 
         private static byte[] ReadBody(Stream stream, HttpRequest request)
         {
-            if ((request.Header("Transfer-Encoding") ?? "").IndexOf("chunked", StringComparison.OrdinalIgnoreCase) >= 0)
-            {
-                var body = new MemoryStream();
-                while (true)
-                {
-                    var sizeLine = ReadLine(stream) ?? throw new EndOfStreamException("The connection closed inside a chunked body");
-                    int semicolon = sizeLine.IndexOf(';');
-                    if (semicolon >= 0) sizeLine = sizeLine.Substring(0, semicolon);
-                    int size = int.Parse(sizeLine.Trim(), NumberStyles.HexNumber, CultureInfo.InvariantCulture);
-                    if (size == 0)
-                    {
-                        // Trailers, up to the empty line.
-                        while (!string.IsNullOrEmpty(ReadLine(stream))) { }
-                        return body.ToArray();
-                    }
-                    var chunk = ReadExactly(stream, size);
-                    body.Write(chunk, 0, chunk.Length);
-                    ReadLine(stream);
-                }
-            }
             var lengthText = request.Header("Content-Length");
             if (lengthText == null) return new byte[0];
             return ReadExactly(stream, int.Parse(lengthText.Trim(), CultureInfo.InvariantCulture));
@@ -216,7 +195,7 @@ namespace GatewayStandIn
             };
         }
 
-        public void Write(Stream stream, bool close, bool headOnly = false)
+        public void Write(Stream stream, bool close)
         {
             var head = new StringBuilder();
             head.Append("HTTP/1.1 ").Append(Status).Append(' ').Append(Reason).Append("\r\n");
@@ -227,7 +206,7 @@ namespace GatewayStandIn
             head.Append("\r\n");
             var headBytes = Encoding.ASCII.GetBytes(head.ToString());
             stream.Write(headBytes, 0, headBytes.Length);
-            if (!headOnly) stream.Write(Body, 0, Body.Length);
+            stream.Write(Body, 0, Body.Length);
             stream.Flush();
         }
     }

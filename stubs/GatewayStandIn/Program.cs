@@ -6,9 +6,9 @@
 // Usage: mono GatewayStandIn.exe PORT [DATAFILE] [--pfx FILE] [--pfx-password PASSWORD]
 //   PORT      port on 127.0.0.1 (0 picks a free one)
 //   DATAFILE  defaults to gateway-data.xml beside the program (or in a parent folder)
-//   --pfx     PKCS#12 server certificate for CONNECT/TLS (default: $GATEWAY_STANDIN_PFX, else
-//             .certs/gateway.p12 beside the data file when it exists); without one CONNECT gets 502
-//   --pfx-password  its password (default: $GATEWAY_STANDIN_PFX_PASSWORD, else "standin")
+//   --pfx     PKCS#12 server certificate for CONNECT/TLS (default: .certs/gateway.p12 beside the
+//             data file when it exists); without one CONNECT gets 502
+//   --pfx-password  its password (default: "standin")
 using System;
 using System.Globalization;
 using System.IO;
@@ -21,8 +21,7 @@ namespace GatewayStandIn
         public static int Main(string[] args)
         {
             string portText = null, dataFile = null;
-            string pfx = Environment.GetEnvironmentVariable("GATEWAY_STANDIN_PFX");
-            string pfxPassword = Environment.GetEnvironmentVariable("GATEWAY_STANDIN_PFX_PASSWORD") ?? "standin";
+            string pfx = null, pfxPassword = "standin";
             for (int i = 0; i < args.Length; i++)
             {
                 if (args[i] == "--pfx" && i + 1 < args.Length) pfx = args[++i];

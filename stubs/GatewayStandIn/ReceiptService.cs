@@ -8,8 +8,8 @@ namespace GatewayStandIn
 {
     /// <summary>
     /// The receipt service at the stats hosts: images.asmx/DownloadReceipt (receipt text of an
-    /// approved sale) and GetSignatureImage.ashx (a drawn signature as a 24-bit BMP of the asked
-    /// size, whatever filetype is asked for).
+    /// approved sale) and GetSignatureImage.ashx (a blank 24-bit BMP of the asked size, whatever
+    /// filetype is asked for).
     /// </summary>
     public class ReceiptService
     {
@@ -50,7 +50,7 @@ namespace GatewayStandIn
             if (sale == null) return DeviceService.Reply("reply", "Error", error);
             int width = Side(parameters, "width", DefaultImageWidth);
             int height = Side(parameters, "height", DefaultImageHeight);
-            return new HttpReply { ContentType = "image/bmp", Body = SignatureBitmap(width, height, sale.GateId) };
+            return new HttpReply { ContentType = "image/bmp", Body = SignatureBitmap(width, height) };
         }
 
         /// <summary>
@@ -112,44 +112,13 @@ namespace GatewayStandIn
         }
 
         /// <summary>
-        /// A white width x height 24-bit BMP with a dark scribble across it and a grey line under it.
+        /// A white width x height 24-bit BMP.
         /// </summary>
-        public static byte[] SignatureBitmap(int width, int height, int seed)
+        public static byte[] SignatureBitmap(int width, int height)
         {
             int rowSize = (width * 3 + 3) / 4 * 4;
             var pixels = new byte[rowSize * height];
             for (int i = 0; i < pixels.Length; i++) pixels[i] = 0xFF;
-
-            void Dot(int x, int y, byte r, byte g, byte b)
-            {
-                if (x < 0 || y < 0 || x >= width || y >= height) return;
-                // Rows are stored bottom-up, colours as B, G, R.
-                int offset = (height - 1 - y) * rowSize + x * 3;
-                pixels[offset] = b;
-                pixels[offset + 1] = g;
-                pixels[offset + 2] = r;
-            }
-
-            int baseline = height * 4 / 5;
-            for (int x = width / 20; x < width - width / 20; x++) Dot(x, baseline, 0xA0, 0xA0, 0xA0);
-
-            double phase = seed % 7;
-            int previousY = -1;
-            for (int x = width / 10; x < width - width / 10; x++)
-            {
-                double t = (double)x / width;
-                double wave = Math.Sin(t * Math.PI * 6 + phase) * 0.25 + Math.Sin(t * Math.PI * 17 + phase * 2) * 0.1;
-                int y = (int)(height * (0.45 + wave * (0.5 + t / 2)));
-                int from = previousY < 0 ? y : Math.Min(previousY, y);
-                int to = previousY < 0 ? y : Math.Max(previousY, y);
-                for (int yy = from; yy <= to; yy++)
-                {
-                    Dot(x, yy, 0x10, 0x20, 0x60);
-                    Dot(x + 1, yy, 0x10, 0x20, 0x60);
-                    Dot(x, yy + 1, 0x10, 0x20, 0x60);
-                }
-                previousY = y;
-            }
 
             var file = new MemoryStream();
             var writer = new BinaryWriter(file);
