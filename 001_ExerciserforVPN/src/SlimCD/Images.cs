@@ -4,8 +4,8 @@ using System;
 using System.Drawing;
 using System.IO;
 using System.Net;
-using System.Text;
 using System.Xml.Linq;
+using LanbeNix;
 
 namespace SlimCD
 {
@@ -49,35 +49,15 @@ namespace SlimCD
 
         public GetReceiptReply GetReceipt(GetReceiptRequest request, int timeoutSeconds)
         {
+            string body = "username=" + Uri.EscapeDataString(request.username)
+                + "&password=" + Uri.EscapeDataString(request.password)
+                + "&gateid=" + request.gateid;
+            HttpPostReply post = HTTPLib.HttpPost(statsURL + "/wswebservices/images.asmx/DownloadReceipt", body, timeoutSeconds, null, false, "form");
             GetReceiptReply reply = new GetReceiptReply();
-            try
-            {
-                string body = "username=" + Uri.EscapeDataString(request.username)
-                    + "&password=" + Uri.EscapeDataString(request.password)
-                    + "&gateid=" + request.gateid;
-                byte[] data = Encoding.UTF8.GetBytes(body);
-                HttpWebRequest http = (HttpWebRequest)WebRequest.Create(statsURL + "/wswebservices/images.asmx/DownloadReceipt");
-                http.Method = "POST";
-                http.ContentType = "application/x-www-form-urlencoded";
-                http.Timeout = timeoutSeconds * 1000;
-                http.ContentLength = data.Length;
-                using (Stream s = http.GetRequestStream())
-                    s.Write(data, 0, data.Length);
-                using (HttpWebResponse response = (HttpWebResponse)http.GetResponse())
-                using (StreamReader reader = new StreamReader(response.GetResponseStream()))
-                {
-                    XElement root = XElement.Parse(reader.ReadToEnd());
-                    reply.response = (string)root.Element("response");
-                    reply.responsecode = (string)root.Element("responsecode");
-                    reply.description = (string)root.Element("description");
-                    reply.receipttext = (string)root.Element("receipttext");
-                }
-            }
-            catch (Exception ex)
-            {
-                reply.response = "Error";
-                reply.description = ex.Message;
-            }
+            reply.response = post.response;
+            reply.responsecode = post.responsecode;
+            reply.description = post.description;
+            reply.receipttext = HTTPLib.XMLExtract(post.recvdata, "receipttext", null);
             return reply;
         }
 
