@@ -217,8 +217,7 @@ namespace GatewayStandIn
         }
 
         /// <summary>
-        /// The async sale named by the request's guid whose owner sent the request. vpn_username
-        /// must match when sent; vpn_password must match when required or sent.
+        /// The async sale named by the request's guid whose owner sent the request (SentBy).
         /// </summary>
         private AsyncSale FindAsyncSale(XElement request, bool passwordRequired, out string error)
         {
@@ -228,11 +227,7 @@ namespace GatewayStandIn
                 error = "UNKNOWN GUID";
                 return null;
             }
-            var user = sale.Connection.User;
-            var username = Text(request, "vpn_username");
-            var password = Text(request, "vpn_password");
-            if (!string.IsNullOrEmpty(username) && username != user.Username
-                || (passwordRequired || password != null) && (password ?? "") != user.Password)
+            if (!SentBy(request, sale.Connection.User, passwordRequired))
             {
                 error = "INVALID VPN USERNAME OR PASSWORD";
                 return null;
@@ -402,6 +397,18 @@ namespace GatewayStandIn
         }
 
         /// <summary>
+        /// True when the request's vpn_username matches the user's or is not sent, and its
+        /// vpn_password matches when required or sent.
+        /// </summary>
+        private static bool SentBy(XElement request, GatewayUser user, bool passwordRequired)
+        {
+            var username = Text(request, "vpn_username");
+            var password = Text(request, "vpn_password");
+            return (string.IsNullOrEmpty(username) || username == user.Username)
+                   && (!passwordRequired && password == null || (password ?? "") == user.Password);
+        }
+
+        /// <summary>
         /// The open form session named by guidReq (or by the request itself for transReqGUID).
         /// </summary>
         private FormSession FindFormSession(XElement request, out string error, bool closedAllowed = false)
@@ -413,10 +420,7 @@ namespace GatewayStandIn
                 error = "UNKNOWN GUID";
                 return null;
             }
-            var user = session.Connection.User;
-            var username = Text(guidReq, "vpn_username");
-            if (!string.IsNullOrEmpty(username) && username != user.Username
-                || (Text(guidReq, "vpn_password") ?? "") != user.Password)
+            if (!SentBy(guidReq, session.Connection.User, true))
             {
                 error = "INVALID VPN USERNAME OR PASSWORD";
                 return null;
