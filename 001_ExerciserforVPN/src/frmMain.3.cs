@@ -126,7 +126,7 @@ namespace Exerciser_for_VPN
                             ChangeAllProcessorFields("<API_KEY_PRODUCTION_6373>", "", "0", "0", "0", "", false);
                             break;
                         case "Dev Vantiv RAFT 002 with APIKEY":
-                            ChangeAllProcessorFields("<API_KEY_DEV_RAFT_002> ", "", "0", "0", "0", "", true);
+                            ChangeAllProcessorFields("<API_KEY_DEV_RAFT_002>", "", "0", "0", "0", "", true);
                             break;
                         case "DEV 1111":
                             ChangeAllProcessorFields("1111", "<VISA_TEST_PASSWORD>", "1111", "249949344", "149", "", true);
