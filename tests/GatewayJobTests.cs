@@ -165,11 +165,12 @@ public class PosVpnJobTests
         {
             var done = new ManualResetEvent(false);
             DeviceTransactionReply result = null;
-            var started = posVpn.ProcessTransactionAsync(SlimCDPOSVPNJobTests.Sale("0.00"), new DeviceTransactionConfig { cfg_deferredAmount = "1" }, 0,
+            // -1 waits for the gateway without limit.
+            var started = posVpn.ProcessTransactionAsync(SlimCDPOSVPNJobTests.Sale("0.00"), new DeviceTransactionConfig { cfg_deferredAmount = "1" }, -1,
                 reply => { result = reply; done.Set(); });
             Assert.Equal("Success", started.response);
 
-            Assert.Equal("Success", posVpn.SetDeferredAmount(new DeviceDeferredAmountRequest { amount = "12.34" }).response);
+            Assert.Equal("Success", posVpn.SetDeferredAmount(new DeviceDeferredAmountRequest { amount = "12.34" }, -1).response);
             Assert.True(done.WaitOne(TimeSpan.FromSeconds(20)));
             Assert.Equal("Success", result.response);
             Assert.Equal("12.34", result.approvedamt);

@@ -12,8 +12,7 @@ namespace ObviRio
         public static string Post(string url, string postBody, CancellationToken cancellationToken, string contentType = "application/xml", string acceptType = "application/xml", Action<string> WriteLog = null)
         {
             byte[] postBodyBytes;
-            // The body is encoded as ASCII, so characters outside that range go out as '?';
-            // ContentLength is the byte count.
+            // The body is encoded as UTF-8; ContentLength is the byte count.
             HttpWebRequest httpRequest = CreateHttpRequest(url, postBody, contentType, acceptType, out postBodyBytes);
             WriteLog.Write(String.Format("POST Request: URL: '{0}', Body: {1}", url, postBody));
 
@@ -47,7 +46,7 @@ namespace ObviRio
         private static HttpWebRequest CreateHttpRequest(string url, string postBody, string contentType, string acceptType, out byte[] postBodyBytes)
         {
             HttpWebRequest httpRequest = (HttpWebRequest)WebRequest.Create(url);
-            postBodyBytes = Encoding.ASCII.GetBytes(postBody);
+            postBodyBytes = Encoding.UTF8.GetBytes(postBody);
             httpRequest.Method = "POST";
             httpRequest.ContentType = contentType;
             httpRequest.ContentLength = postBodyBytes.LongLength;

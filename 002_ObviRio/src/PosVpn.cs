@@ -164,9 +164,8 @@ namespace ObviRio
                 }
 
                 // The value is converted from seconds to milliseconds in place. For example, 30
-                // becomes 30000 and 0 becomes 60000. -1 becomes -1000, which Task.Wait rejects,
-                // because only -1 means infinite.
-                timeoutSeconds = (timeoutSeconds != 0) ? timeoutSeconds * 1000 : 60000 /*DefaultTimeoutMilliseconds*/;
+                // becomes 30000 and 0 becomes 60000. -1 stays -1, which Task.Wait takes as infinite.
+                timeoutSeconds = (timeoutSeconds == -1) ? Timeout.Infinite : (timeoutSeconds != 0) ? timeoutSeconds * 1000 : 60000 /*DefaultTimeoutMilliseconds*/;
 
                 using (var tokenSource = new CancellationTokenSource())
                 {
@@ -250,9 +249,9 @@ namespace ObviRio
                 }
                 isSemaphoreTaken = true;
 
-                // Seconds are converted to milliseconds, and 0 means 60 s. This timeout covers
-                // only the immediate gateway reply, not the whole transaction.
-                timeoutSeconds = (timeoutSeconds != 0) ? timeoutSeconds * 1000 : 60000 /*DefaultTimeoutMilliseconds*/;
+                // Seconds are converted to milliseconds, 0 means 60 s and -1 waits without limit.
+                // This timeout covers only the immediate gateway reply, not the whole transaction.
+                timeoutSeconds = (timeoutSeconds == -1) ? Timeout.Infinite : (timeoutSeconds != 0) ? timeoutSeconds * 1000 : 60000 /*DefaultTimeoutMilliseconds*/;
                 // Callbacks go through InvokeAsTask, so they run on another thread and the caller
                 // must marshal to the UI itself.
                 statusCallback.InvokeAsTask("Starting Transaction");
@@ -393,6 +392,7 @@ namespace ObviRio
             }
             catch (Exception exc)
             {
+                Api.LogEnabled = true;
                 WriteLog(nameof(StatusCheckTask) + ": " + "statusCallback.InvokeAsTask" + ": " + exc);
                 
                 txnContext.StatusCallback.InvokeAsTask("Transaction status check error, verify the transaction status");

@@ -158,7 +158,6 @@ namespace LanbeNix
             line += HTTPLib.optionalxml ( "port", request.port.ToString (), "0", true, IllegalCharacters );
             line += HTTPLib.optionalxml ( "ssl", (request.ssl ?? false) ? "true" : "false", "false", true, IllegalCharacters );
             line += HTTPLib.optionalxml ( "stopbits", request.stopbits.ToString (), "-1", true, IllegalCharacters );
-            line += HTTPLib.optionalxml ( "configfile", request.configfile, "", true, IllegalCharacters );
             line += HTTPLib.optionalxml ( "connectiontype", request.connectiontype, "", true, IllegalCharacters );
             line += HTTPLib.optionalxml ( "commport", request.commport, "", true, IllegalCharacters );
             line += HTTPLib.optionalxml ( "flowcontrol", request.flowcontrol, "", true, IllegalCharacters );
@@ -1235,10 +1234,7 @@ namespace LanbeNix
                         Log( "Executing StatusCallBack" );
                         statuscallback ( httpPostReply.description );
                     }
-                    else
-                    {
-                        return;
-                    }
+                    return;
                 }
 
                 // A good post will have a guid
