@@ -7,7 +7,8 @@ namespace Exerciser_for_VPN
     /// <summary>
     /// Shows the status lines and the final result that SlimCDPOSVPN's callbacks deliver for an
     /// asynchronous sale. The callbacks may come from a worker thread, and the first status may
-    /// come before the form is shown.
+    /// come before the form is shown, so the text box gets its window in the constructor, on the
+    /// UI thread, and a line from another thread is always passed to that thread.
     /// </summary>
     public class frmAsyncByCallback : Form
     {
@@ -26,6 +27,7 @@ namespace Exerciser_for_VPN
             txtLog.ScrollBars = ScrollBars.Vertical;
             txtLog.Dock = DockStyle.Fill;
             Controls.Add(txtLog);
+            IntPtr handle = txtLog.Handle;
             Text = "Async Transaction (Callback)";
             ClientSize = new System.Drawing.Size(460, 320);
         }
@@ -53,16 +55,10 @@ namespace Exerciser_for_VPN
         }
 
         /// <summary>
-        /// Adds a line from any thread. Before the text box has a window the text is kept in its
-        /// Text and shown once the form opens.
+        /// Adds a line from any thread.
         /// </summary>
         private static void AddLine(TextBox box, string line)
         {
-            if (!box.IsHandleCreated)
-            {
-                box.Text += line + Environment.NewLine;
-                return;
-            }
             if (box.InvokeRequired)
                 box.BeginInvoke(new Action<TextBox, string>(AddLine), box, line);
             else
