@@ -5,7 +5,7 @@ set -euo pipefail
 cd "$(dirname "$0")"
 port="${1:-8765}"
 stubs/start-gateway.sh "$port"
-dotnet build 001_ExerciserforVPN -nologo -v q
+dotnet build ExerciserforVPN -nologo -v q
 display=(); [ -n "${DISPLAY:-}" ] || display=(xvfb-run -a -s "-screen 0 1400x1000x24")
-cd 001_ExerciserforVPN/bin/Debug/net48
+cd ExerciserforVPN/bin/Debug/net48
 http_proxy="http://127.0.0.1:$port" MONO_IOMAP=all "${display[@]}" mono ExerciserforVPN.exe
