@@ -47,18 +47,18 @@ namespace ObviRio
         /// </summary>
         public static T SetObjectValues<T>(this T obj, XElement xml)
         {
-            PropertyInfo[] pops = typeof(T).GetProperties(BindingFlags.Public | BindingFlags.Instance);
-            foreach (PropertyInfo propInfo in pops)
+            PropertyInfo[] typeProps = typeof(T).GetProperties(BindingFlags.Public | BindingFlags.Instance);
+            foreach (PropertyInfo propInfo in typeProps)
             {
-                XElement xml2 = xml.FindElementAnyCase(propInfo.Name);
-                if (xml2 == null)
+                XElement propElement = xml.FindElementAnyCase(propInfo.Name);
+                if (propElement == null)
                     continue;
 
                 // An element with children hands its inner XML on as text, so the property
                 // receives markup rather than a parsed object.
-                string stringValue = xml2.HasElements ?
-                string.Join(String.Empty, xml2.Elements().Select(childElement => childElement.ToString()))
-                    : xml2.Value;
+                string stringValue = propElement.HasElements ?
+                string.Join(String.Empty, propElement.Elements().Select(childElement => childElement.ToString()))
+                    : propElement.Value;
 
                 // Throws InvalidCastException when the text can't be converted, leaving earlier
                 // properties already set.

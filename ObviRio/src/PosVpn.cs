@@ -712,11 +712,11 @@ namespace ObviRio
                 WriteLog(nameof(GetClientVpnIdsAndPinPads) + ": " + $"GetClientVpnIds obtained {getIdsReply.VpnIds.Length} VPN IDs");
 
                 var result = new List<VpnBoxPinPads>();
-                foreach (var id in getIdsReply.VpnIds)
+                foreach (var box in getIdsReply.VpnIds)
                 {
                     // The first box that fails stops the whole call, and the pads already gathered
                     // are discarded.
-                    var getPadsReply = GetClientVpnPinPads(id.VpnClientCn, timeoutPerRequestSeconds);
+                    var getPadsReply = GetClientVpnPinPads(box.VpnClientCn, timeoutPerRequestSeconds);
                     if (getPadsReply.response.Equals(nameof(ResultCode.Success), StringComparison.OrdinalIgnoreCase) == false)
                     {
                         WriteLog(nameof(GetClientVpnIdsAndPinPads) + ": " + $"Error. GetClientVpnPinPads returned an error: {getPadsReply.response}; {getPadsReply.description}");
@@ -729,11 +729,11 @@ namespace ObviRio
                     }
                     // A successful reply may carry a null VpnPinPads. It is logged as 0 and stored
                     // as null.
-                    WriteLog(nameof(GetClientVpnIdsAndPinPads) + ": " + $"GetClientVpnPinPads returned {getPadsReply.VpnPinPads?.Length ?? 0} PIN PADs for VPN ID: {id.VpnClientCn}");
+                    WriteLog(nameof(GetClientVpnIdsAndPinPads) + ": " + $"GetClientVpnPinPads returned {getPadsReply.VpnPinPads?.Length ?? 0} PIN PADs for VPN ID: {box.VpnClientCn}");
 
                     result.Add(new VpnBoxPinPads
                     {
-                        Box = id,
+                        Box = box,
                         PinPads = getPadsReply.VpnPinPads
                     });
                 }

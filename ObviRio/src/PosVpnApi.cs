@@ -173,17 +173,15 @@ namespace ObviRio
                     WriteLog: WriteLog
                     );
 
-                var reply = ResponseParser.Parse<SlimCDTypeLib.DeviceConnectTestReply>(responseXml);
-
-                return reply;
+                return ResponseParser.Parse<SlimCDTypeLib.DeviceConnectTestReply>(responseXml);
             }
             catch (OperationCanceledException)
             {
                 WriteLog($"{callerName}: Cancelled, exiting.");
                 return new SlimCDTypeLib.DeviceConnectTestReply()
                 {
-                    response = "Error",
-                    responsecode = "2",
+                    response = SlimCDTypeLib.ResultCode.Error.ToString(),
+                    responsecode = ((int)SlimCDTypeLib.ResultCode.Error).ToString(),
                     description = "Cancelled",
                     responseurl = url,
                     devicemake = Unknown,
@@ -195,8 +193,8 @@ namespace ObviRio
                 WriteLog($"{callerName}: Exception: {Environment.NewLine}{e}");
                 return new SlimCDTypeLib.DeviceConnectTestReply()
                 {
-                    response = "Error",
-                    responsecode = "2",
+                    response = SlimCDTypeLib.ResultCode.Error.ToString(),
+                    responsecode = ((int)SlimCDTypeLib.ResultCode.Error).ToString(),
                     description = "Exception: " + e.Message,
                     responseurl = url,
                     devicemake = Unknown,
@@ -263,7 +261,7 @@ namespace ObviRio
             string callerName,
             string urlPath,
             SlimCDTypeLib.DeviceConnectRequest connectRequest,
-            object transactionKeyedConfig,
+            object transactionConfig,
             SlimCDTypeLib.DeviceTransactionRequest transactionRequest,
             CancellationToken cancellationToken)
         {
@@ -274,7 +272,7 @@ namespace ObviRio
 
                 var requestXml =
                     RequestBuilder
-                    .BuildProcessTransactionRequest(connectRequest, transactionKeyedConfig, transactionRequest)
+                    .BuildProcessTransactionRequest(connectRequest, transactionConfig, transactionRequest)
                     .ToString(SaveOptions.DisableFormatting)
                     ;
                 var responseXml = Http.Post(
@@ -284,17 +282,15 @@ namespace ObviRio
                     WriteLog: WriteLog
                     );
 
-                var reply = ResponseParser.Parse<SlimCDTypeLib.DeviceTransactionReply>(responseXml);
-
-                return reply;
+                return ResponseParser.Parse<SlimCDTypeLib.DeviceTransactionReply>(responseXml);
             }
             catch (OperationCanceledException)
             {
                 WriteLog($"{callerName}: Cancelled, exiting.");
                 return new SlimCDTypeLib.DeviceTransactionReply()
                 {
-                    response = "Error",
-                    responsecode = "2",
+                    response = SlimCDTypeLib.ResultCode.Error.ToString(),
+                    responsecode = ((int)SlimCDTypeLib.ResultCode.Error).ToString(),
                     description = "Cancelled",
                     responseurl = url
                 };
@@ -304,8 +300,8 @@ namespace ObviRio
                 WriteLog($"{callerName}: Exception: {Environment.NewLine}{e}");
                 return new SlimCDTypeLib.DeviceTransactionReply()
                 {
-                    response = "Error",
-                    responsecode = "2",
+                    response = SlimCDTypeLib.ResultCode.Error.ToString(),
+                    responsecode = ((int)SlimCDTypeLib.ResultCode.Error).ToString(),
                     description = "Exception: " + e.Message,
                     responseurl = url
                 };
@@ -365,7 +361,7 @@ namespace ObviRio
             string callerName,
             string urlPath,
             SlimCDTypeLib.DeviceConnectRequest connectRequest,
-            object transactionKeyedConfig,
+            object transactionConfig,
             SlimCDTypeLib.DeviceTransactionRequest transactionRequest,
             CancellationToken cancellationToken)
         {
@@ -376,7 +372,7 @@ namespace ObviRio
 
                 var requestXml =
                     RequestBuilder
-                    .BuildProcessTransactionRequest(connectRequest, transactionKeyedConfig, transactionRequest)
+                    .BuildProcessTransactionRequest(connectRequest, transactionConfig, transactionRequest)
                     .ToString(SaveOptions.DisableFormatting)
                     ;
                 var responseXml = Http.Post(
@@ -386,19 +382,15 @@ namespace ObviRio
                     WriteLog: WriteLog
                     );
 
-                var reply =
-                    ResponseParser
-                       .Parse<SlimCDTypeLib.DeviceTransactionAsyncReply>(responseXml);
-
-                return reply;
+                return ResponseParser.Parse<SlimCDTypeLib.DeviceTransactionAsyncReply>(responseXml);
             }
             catch (OperationCanceledException)
             {
                 WriteLog($"{callerName}: Cancelled, exiting.");
                 return new SlimCDTypeLib.DeviceTransactionAsyncReply()
                 {
-                    response = "Error",
-                    responsecode = "2",
+                    response = SlimCDTypeLib.ResultCode.Error.ToString(),
+                    responsecode = ((int)SlimCDTypeLib.ResultCode.Error).ToString(),
                     description = "Cancelled",
                 };
             }
@@ -407,8 +399,8 @@ namespace ObviRio
                 WriteLog($"{callerName}: Exception: {Environment.NewLine}{e}");
                 return new SlimCDTypeLib.DeviceTransactionAsyncReply()
                 {
-                    response = "Error",
-                    responsecode = "2",
+                    response = SlimCDTypeLib.ResultCode.Error.ToString(),
+                    responsecode = ((int)SlimCDTypeLib.ResultCode.Error).ToString(),
                     description = "Exception: " + e.Message,
                 };
             }
@@ -437,17 +429,15 @@ namespace ObviRio
                     WriteLog: WriteLog
                     );
 
-                var reply = ResponseParser.Parse<SlimCDTypeLib.DeviceCancelTransactionReply>(responseXml);
-
-                return reply;
+                return ResponseParser.Parse<SlimCDTypeLib.DeviceCancelTransactionReply>(responseXml);
             }
             catch (OperationCanceledException)
             {
                 WriteLog($"CancelTransaction: Cancelled, exiting.");
                 return new SlimCDTypeLib.DeviceCancelTransactionReply()
                 {
-                    response = "Error",
-                    responsecode = "2",
+                    response = SlimCDTypeLib.ResultCode.Error.ToString(),
+                    responsecode = ((int)SlimCDTypeLib.ResultCode.Error).ToString(),
                     description = "Cancelled",
                     responseurl = url,
                 };
@@ -457,8 +447,8 @@ namespace ObviRio
                 WriteLog($"CancelTransaction: Exception: {Environment.NewLine}{e}");
                 return new SlimCDTypeLib.DeviceCancelTransactionReply()
                 {
-                    response = "Error",
-                    responsecode = "2",
+                    response = SlimCDTypeLib.ResultCode.Error.ToString(),
+                    responsecode = ((int)SlimCDTypeLib.ResultCode.Error).ToString(),
                     description = "Exception: " + e.Message,
                     responseurl = url,
                 };
@@ -488,17 +478,15 @@ namespace ObviRio
                     WriteLog: WriteLog
                     );
 
-                var reply = ResponseParser.Parse<SlimCDTypeLib.DeviceTransactionStatusReply>(responseXml);
-
-                return reply;
+                return ResponseParser.Parse<SlimCDTypeLib.DeviceTransactionStatusReply>(responseXml);
             }
             catch (OperationCanceledException)
             {
                 WriteLog($"CheckTransactionStatus: Cancelled, exiting.");
                 return new SlimCDTypeLib.DeviceTransactionStatusReply()
                 {
-                    response = "Error",
-                    responsecode = "2",
+                    response = SlimCDTypeLib.ResultCode.Error.ToString(),
+                    responsecode = ((int)SlimCDTypeLib.ResultCode.Error).ToString(),
                     description = "Cancelled",
                     responseurl = url,
                 };
@@ -508,8 +496,8 @@ namespace ObviRio
                 WriteLog($"CheckTransactionStatus: Exception: {Environment.NewLine}{e}");
                 return new SlimCDTypeLib.DeviceTransactionStatusReply()
                 {
-                    response = "Error",
-                    responsecode = "2",
+                    response = SlimCDTypeLib.ResultCode.Error.ToString(),
+                    responsecode = ((int)SlimCDTypeLib.ResultCode.Error).ToString(),
                     description = "Exception: " + e.Message,
                     responseurl = url,
                 };
@@ -539,17 +527,15 @@ namespace ObviRio
                     WriteLog: WriteLog
                     );
 
-                var reply = ResponseParser.Parse<SlimCDTypeLib.DeviceDataReply>(responseXml);
-
-                return reply;
+                return ResponseParser.Parse<SlimCDTypeLib.DeviceDataReply>(responseXml);
             }
             catch (OperationCanceledException)
             {
                 WriteLog($"SetDeferredAmount: Cancelled, exiting.");
                 return new SlimCDTypeLib.DeviceDataReply()
                 {
-                    response = "Error",
-                    responsecode = "2",
+                    response = SlimCDTypeLib.ResultCode.Error.ToString(),
+                    responsecode = ((int)SlimCDTypeLib.ResultCode.Error).ToString(),
                     description = "Cancelled"
                 };
             }
@@ -558,8 +544,8 @@ namespace ObviRio
                 WriteLog($"SetDeferredAmount: Exception: {Environment.NewLine}{e}");
                 return new SlimCDTypeLib.DeviceDataReply()
                 {
-                    response = "Error",
-                    responsecode = "2",
+                    response = SlimCDTypeLib.ResultCode.Error.ToString(),
+                    responsecode = ((int)SlimCDTypeLib.ResultCode.Error).ToString(),
                     description = "Exception: " + e.Message
                 };
             }
@@ -588,17 +574,15 @@ namespace ObviRio
                     WriteLog: WriteLog
                     );
 
-                var reply = ResponseParser.Parse<GetClientVpnIdsReply>(responseXml);
-
-                return reply;
+                return ResponseParser.Parse<GetClientVpnIdsReply>(responseXml);
             }
             catch (OperationCanceledException)
             {
                 WriteLog($"GetClientVpnIds: Cancelled, exiting.");
                 return new GetClientVpnIdsReply()
                 {
-                    response = "Error",
-                    responsecode = "2",
+                    response = SlimCDTypeLib.ResultCode.Error.ToString(),
+                    responsecode = ((int)SlimCDTypeLib.ResultCode.Error).ToString(),
                     description = "Cancelled"
                 };
             }
@@ -607,8 +591,8 @@ namespace ObviRio
                 WriteLog($"GetClientVpnIds: Exception: {Environment.NewLine}{e}");
                 return new GetClientVpnIdsReply()
                 {
-                    response = "Error",
-                    responsecode = "2",
+                    response = SlimCDTypeLib.ResultCode.Error.ToString(),
+                    responsecode = ((int)SlimCDTypeLib.ResultCode.Error).ToString(),
                     description = "Exception: " + e.Message
                 };
             }
@@ -637,17 +621,15 @@ namespace ObviRio
                     WriteLog: WriteLog
                     );
 
-                var reply = ResponseParser.Parse<GetClientVpnPinPadsReply>(responseXml);
-
-                return reply;
+                return ResponseParser.Parse<GetClientVpnPinPadsReply>(responseXml);
             }
             catch (OperationCanceledException)
             {
                 WriteLog($"GetClientVpnPinPads: Cancelled, exiting.");
                 return new GetClientVpnPinPadsReply()
                 {
-                    response = "Error",
-                    responsecode = "2",
+                    response = SlimCDTypeLib.ResultCode.Error.ToString(),
+                    responsecode = ((int)SlimCDTypeLib.ResultCode.Error).ToString(),
                     description = "Cancelled"
                 };
             }
@@ -656,8 +638,8 @@ namespace ObviRio
                 WriteLog($"GetClientVpnPinPads: Exception: {Environment.NewLine}{e}");
                 return new GetClientVpnPinPadsReply()
                 {
-                    response = "Error",
-                    responsecode = "2",
+                    response = SlimCDTypeLib.ResultCode.Error.ToString(),
+                    responsecode = ((int)SlimCDTypeLib.ResultCode.Error).ToString(),
                     description = "Exception: " + e.Message
                 };
             }
@@ -685,17 +667,15 @@ namespace ObviRio
                     WriteLog: WriteLog
                     );
 
-                var reply = ResponseParser.Parse<SlimCDTypeLib.ProcessFormStartReply>(responseXml);
-
-                return reply;
+                return ResponseParser.Parse<SlimCDTypeLib.ProcessFormStartReply>(responseXml);
             }
             catch (OperationCanceledException)
             {
                 WriteLog($"ProcessFormStart: Cancelled, exiting.");
                 return new SlimCDTypeLib.ProcessFormStartReply()
                 {
-                    response = "Error",
-                    responsecode = "2",
+                    response = SlimCDTypeLib.ResultCode.Error.ToString(),
+                    responsecode = ((int)SlimCDTypeLib.ResultCode.Error).ToString(),
                     description = "Cancelled"
                 };
             }
@@ -704,8 +684,8 @@ namespace ObviRio
                 WriteLog($"ProcessFormStart: Exception: {Environment.NewLine}{e}");
                 return new SlimCDTypeLib.ProcessFormStartReply()
                 {
-                    response = "Error",
-                    responsecode = "2",
+                    response = SlimCDTypeLib.ResultCode.Error.ToString(),
+                    responsecode = ((int)SlimCDTypeLib.ResultCode.Error).ToString(),
                     description = "Exception: " + e.Message
                 };
             }
@@ -735,17 +715,15 @@ namespace ObviRio
                     WriteLog: WriteLog
                     );
 
-                var reply = ResponseParser.Parse<SlimCDTypeLib.ProcessFormStartReply>(responseXml);
-
-                return reply;
+                return ResponseParser.Parse<SlimCDTypeLib.ProcessFormStartReply>(responseXml);
             }
             catch (OperationCanceledException)
             {
                 WriteLog($"ProcessFormStart(Guid): Cancelled, exiting.");
                 return new SlimCDTypeLib.ProcessFormStartReply()
                 {
-                    response = "Error",
-                    responsecode = "2",
+                    response = SlimCDTypeLib.ResultCode.Error.ToString(),
+                    responsecode = ((int)SlimCDTypeLib.ResultCode.Error).ToString(),
                     description = "Cancelled"
                 };
             }
@@ -754,8 +732,8 @@ namespace ObviRio
                 WriteLog($"ProcessFormStart(Guid): Exception: {Environment.NewLine}{e}");
                 return new SlimCDTypeLib.ProcessFormStartReply()
                 {
-                    response = "Error",
-                    responsecode = "2",
+                    response = SlimCDTypeLib.ResultCode.Error.ToString(),
+                    responsecode = ((int)SlimCDTypeLib.ResultCode.Error).ToString(),
                     description = "Exception: " + e.Message
                 };
             }
@@ -783,17 +761,15 @@ namespace ObviRio
                     WriteLog: WriteLog
                     );
 
-                var reply = ResponseParser.Parse<SlimCDTypeLib.ProcessFormUpdateReply>(responseXml);
-
-                return reply;
+                return ResponseParser.Parse<SlimCDTypeLib.ProcessFormUpdateReply>(responseXml);
             }
             catch (OperationCanceledException)
             {
                 WriteLog($"ProcessFormUpdate: Cancelled, exiting.");
                 return new SlimCDTypeLib.ProcessFormUpdateReply()
                 {
-                    response = "Error",
-                    responsecode = "2",
+                    response = SlimCDTypeLib.ResultCode.Error.ToString(),
+                    responsecode = ((int)SlimCDTypeLib.ResultCode.Error).ToString(),
                     description = "Cancelled"
                 };
             }
@@ -802,8 +778,8 @@ namespace ObviRio
                 WriteLog($"ProcessFormUpdate: Exception: {Environment.NewLine}{e}");
                 return new SlimCDTypeLib.ProcessFormUpdateReply()
                 {
-                    response = "Error",
-                    responsecode = "2",
+                    response = SlimCDTypeLib.ResultCode.Error.ToString(),
+                    responsecode = ((int)SlimCDTypeLib.ResultCode.Error).ToString(),
                     description = "Exception: " + e.Message
                 };
             }
@@ -831,17 +807,15 @@ namespace ObviRio
                     WriteLog: WriteLog
                     );
 
-                var reply = ResponseParser.Parse<SlimCDTypeLib.ProcessFormLineItemReply>(responseXml);
-
-                return reply;
+                return ResponseParser.Parse<SlimCDTypeLib.ProcessFormLineItemReply>(responseXml);
             }
             catch (OperationCanceledException)
             {
                 WriteLog($"ProcessFormLineItem: Cancelled, exiting.");
                 return new SlimCDTypeLib.ProcessFormLineItemReply()
                 {
-                    response = "Error",
-                    responsecode = "2",
+                    response = SlimCDTypeLib.ResultCode.Error.ToString(),
+                    responsecode = ((int)SlimCDTypeLib.ResultCode.Error).ToString(),
                     description = "Cancelled"
                 };
             }
@@ -850,8 +824,8 @@ namespace ObviRio
                 WriteLog($"ProcessFormLineItem: Exception: {Environment.NewLine}{e}");
                 return new SlimCDTypeLib.ProcessFormLineItemReply()
                 {
-                    response = "Error",
-                    responsecode = "2",
+                    response = SlimCDTypeLib.ResultCode.Error.ToString(),
+                    responsecode = ((int)SlimCDTypeLib.ResultCode.Error).ToString(),
                     description = "Exception: " + e.Message
                 };
             }
@@ -880,17 +854,15 @@ namespace ObviRio
                     WriteLog: WriteLog
                     );
 
-                var reply = ResponseParser.Parse<SlimCDTypeLib.ProcessFormEndReply>(responseXml);
-
-                return reply;
+                return ResponseParser.Parse<SlimCDTypeLib.ProcessFormEndReply>(responseXml);
             }
             catch (OperationCanceledException)
             {
                 WriteLog($"ProcessFormEnd: Cancelled, exiting.");
                 return new SlimCDTypeLib.ProcessFormEndReply()
                 {
-                    response = "Error",
-                    responsecode = "2",
+                    response = SlimCDTypeLib.ResultCode.Error.ToString(),
+                    responsecode = ((int)SlimCDTypeLib.ResultCode.Error).ToString(),
                     description = "Cancelled"
                 };
             }
@@ -899,8 +871,8 @@ namespace ObviRio
                 WriteLog($"ProcessFormEnd: Exception: {Environment.NewLine}{e}");
                 return new SlimCDTypeLib.ProcessFormEndReply()
                 {
-                    response = "Error",
-                    responsecode = "2",
+                    response = SlimCDTypeLib.ResultCode.Error.ToString(),
+                    responsecode = ((int)SlimCDTypeLib.ResultCode.Error).ToString(),
                     description = "Exception: " + e.Message
                 };
             }
@@ -927,17 +899,15 @@ namespace ObviRio
 
                 // Form replies use a dedicated parser, not the generic Parse used by every other
                 // call.
-                var reply = ResponseParser.ParseFormReplies(responseXml);
-
-                return reply;
+                return ResponseParser.ParseFormReplies(responseXml);
             }
             catch (OperationCanceledException)
             {
                 WriteLog($"GetFormReplies: Cancelled, exiting.");
                 return new SlimCDTypeLib.GetFormRepliesReply()
                 {
-                    response = "Error",
-                    responsecode = "2",
+                    response = SlimCDTypeLib.ResultCode.Error.ToString(),
+                    responsecode = ((int)SlimCDTypeLib.ResultCode.Error).ToString(),
                     description = "Cancelled"
                 };
             }
@@ -946,8 +916,8 @@ namespace ObviRio
                 WriteLog($"GetFormReplies: Exception: {Environment.NewLine}{e}");
                 return new SlimCDTypeLib.GetFormRepliesReply()
                 {
-                    response = "Error",
-                    responsecode = "2",
+                    response = SlimCDTypeLib.ResultCode.Error.ToString(),
+                    responsecode = ((int)SlimCDTypeLib.ResultCode.Error).ToString(),
                     description = "Exception: " + e.Message
                 };
             }

@@ -28,7 +28,7 @@ namespace ObviRio
         private static readonly DeviceDeferredAmountVpnRequest DefaultDeviceDeferredAmountVpnRequest =
             new DeviceDeferredAmountVpnRequest();
 
-        private static readonly ClientCredentialsRequest DefaultClientCredentialsRequestRequest =
+        private static readonly ClientCredentialsRequest DefaultClientCredentialsRequest =
             new ClientCredentialsRequest();
 
         private static readonly GetClientVpnPinPadsRequest DefaultGetClientVpnPinPadsRequest = 
@@ -137,7 +137,7 @@ namespace ObviRio
         public static XElement BuildCredentialsRequest(ClientCredentialsRequest request)
         {
             return new XElement("request",
-                request.GetNonDefaultPropsElements(DefaultClientCredentialsRequestRequest)
+                request.GetNonDefaultPropsElements(DefaultClientCredentialsRequest)
             );
         }
 
@@ -185,23 +185,23 @@ namespace ObviRio
                 ));
             if (formReq.Prompts != null)
                 parameters.Add(new XElement("Prompts",
-                    formReq.Prompts.Select(input =>
-                        new XElement("FormPrompt", input.GetNonDefaultPropsElements(DefaultFormPrompt)))
+                    formReq.Prompts.Select(prompt =>
+                        new XElement("FormPrompt", prompt.GetNonDefaultPropsElements(DefaultFormPrompt)))
                 ));
             if (formReq.Buttons != null)
                 parameters.Add(new XElement("Buttons",
-                    formReq.Buttons.Select(input =>
-                        new XElement("FormButton", input.GetNonDefaultPropsElements(DefaultFormButton)))
+                    formReq.Buttons.Select(button =>
+                        new XElement("FormButton", button.GetNonDefaultPropsElements(DefaultFormButton)))
                 ));
             if (formReq.CheckBoxes != null)
                 parameters.Add(new XElement("CheckBoxes",
-                    formReq.CheckBoxes.Select(input =>
-                        new XElement("FormCheckBox", input.GetNonDefaultPropsElements(DefaultFormCheckBox)))
+                    formReq.CheckBoxes.Select(checkBox =>
+                        new XElement("FormCheckBox", checkBox.GetNonDefaultPropsElements(DefaultFormCheckBox)))
                 ));
             if (formReq.TextBoxes != null)
                 parameters.Add(new XElement("TextBoxes",
-                    formReq.TextBoxes.Select(input =>
-                        new XElement("FormTextBox", input.GetNonDefaultPropsElements(DefaultFormTextBox)))
+                    formReq.TextBoxes.Select(textBox =>
+                        new XElement("FormTextBox", textBox.GetNonDefaultPropsElements(DefaultFormTextBox)))
                 ));
             return parameters;
         }
@@ -216,23 +216,23 @@ namespace ObviRio
                 AddFormLineItemsParameters(formLineItemRequest.formLineItemReq));
         }
 
-        private static XElement AddFormLineItemsParameters(DeviceFormLineItemRequest formReq)
+        private static XElement AddFormLineItemsParameters(DeviceFormLineItemRequest lineItemReq)
         {
             // ControlId and ClearDisplay are always written, whatever their values. Only the line
             // item lists are left out when they are null.
             var parameters = new XElement("formLineItemReq",
-                new XElement("ControlId", formReq.ControlId),
-                new XElement("ClearDisplay", formReq.ClearDisplay)
+                new XElement("ControlId", lineItemReq.ControlId),
+                new XElement("ClearDisplay", lineItemReq.ClearDisplay)
                 );
-            if (formReq.LineItems != null)
+            if (lineItemReq.LineItems != null)
                 parameters.Add(new XElement("LineItems",
-                    formReq.LineItems.Select(input =>
-                        new XElement("FormLineItem", input.GetNonDefaultPropsElements(DefaultFormLineItem)))
+                    lineItemReq.LineItems.Select(lineItem =>
+                        new XElement("FormLineItem", lineItem.GetNonDefaultPropsElements(DefaultFormLineItem)))
                 ));
-            if (formReq.LineItemTotals != null)
+            if (lineItemReq.LineItemTotals != null)
                 parameters.Add(new XElement("LineItemTotals",
-                    formReq.LineItemTotals.Select(input =>
-                        new XElement("FormLineItemTotal", input.GetNonDefaultPropsElements(DefaultFormLineItemTotal)))
+                    lineItemReq.LineItemTotals.Select(lineItemTotal =>
+                        new XElement("FormLineItemTotal", lineItemTotal.GetNonDefaultPropsElements(DefaultFormLineItemTotal)))
                 ));
             return parameters;
         }

@@ -36,10 +36,8 @@ namespace ObviRio
 
             // Each direct child of the root becomes one VpnBox. Deeper descendants are not
             // scanned.
-            var boxes = vpnIdsListXml.Elements().Select(vpnBoxElement => 
+            return vpnIdsListXml.Elements().Select(vpnBoxElement => 
                 new VpnBox().SetObjectValues(vpnBoxElement)).ToArray();
-
-            return boxes;
         }
 
         public static VpnPinPad[] ParseVpnPinPads(string pinPadsData)
@@ -48,25 +46,23 @@ namespace ObviRio
             if (pinPadsDataXml == null)
                 return new VpnPinPad[] { };
 
-            var pinPads = pinPadsDataXml.Elements().Select(vpnBoxElement =>
-                new VpnPinPad().SetObjectValues(vpnBoxElement)).ToArray();
-
-            return pinPads;
+            return pinPadsDataXml.Elements().Select(pinPadElement =>
+                new VpnPinPad().SetObjectValues(pinPadElement)).ToArray();
         }
 
         public static GetFormRepliesReply ParseFormReplies(string response)
         {
             var responseXml = response.ParseXml();
             if (responseXml == null)
-                return new GetFormRepliesReply {response = "Error", 
-                    responsecode = "2", 
+                return new GetFormRepliesReply {response = ResultCode.Error.ToString(), 
+                    responsecode = ((int)ResultCode.Error).ToString(), 
                     description = "Unable to parse the XML response from the VPN server" };
             var formRepliesReply = new GetFormRepliesReply().SetObjectValues(responseXml);
             var repliesElement = responseXml.Element("replies");
             // Only the text value of each child of replies is kept, and any attributes are
             // dropped.
             if (repliesElement != null)
-                formRepliesReply.replies.AddRange(repliesElement.Elements().Select(replyStr => replyStr.Value));
+                formRepliesReply.replies.AddRange(repliesElement.Elements().Select(replyElement => replyElement.Value));
             return formRepliesReply;
         }
     }

@@ -1,4 +1,3 @@
-using ObviRio;
 using SlimCDTypeLib;
 using System.Collections.Generic;
 using System.Diagnostics;

@@ -3,6 +3,7 @@ using System.IO;
 using System.Net;
 using System.Security;
 using System.Text;
+using SlimCDTypeLib;
 
 namespace LanbeNix
 {
@@ -111,8 +112,8 @@ namespace LanbeNix
             }
             catch (Exception e)
             {
-                reply.response = "Error";
-                reply.responsecode = "2";
+                reply.response = ResultCode.Error.ToString();
+                reply.responsecode = ((int)ResultCode.Error).ToString();
                 reply.description = e.Message;
             }
             return reply;

@@ -59,10 +59,7 @@ namespace LanbeNix
                 else
                 if ( String.IsNullOrWhiteSpace ( _DllClass ) )
                 {
-                    // This branch is reached only when VPNURLOverride is blank, so the ternary
-                    // always resolves to VPNURLTest or VPNURLLive.
-                    result = String.IsNullOrWhiteSpace ( VPNURLOverride ) ? ( Test ? VPNURLTest : VPNURLLive )
-                                                            : VPNURLOverride;
+                    result = Test ? VPNURLTest : VPNURLLive;
                 }
                 else
                 {
@@ -132,12 +129,10 @@ namespace LanbeNix
         private object XmlDeserializeObject( string sXml, Type type )
         {
             System.Xml.Serialization.XmlSerializer xmlSerializer = new System.Xml.Serialization.XmlSerializer( type );
-            object result = null;
             using ( System.IO.TextReader tr = new System.IO.StringReader( sXml ) )
             {
-                result = xmlSerializer.Deserialize( tr );
+                return xmlSerializer.Deserialize( tr );
             }
-            return result;
         }
 
         public string DeviceConnectRequest2XML ( DeviceConnectRequest request, bool includeRequest = true )
@@ -400,7 +395,7 @@ namespace LanbeNix
         /// the result to ProcessTransactionInternalReply, which replaces that instance rather than
         /// updating it.
         /// </summary>
-        private DeviceTransactionReply DeviceTransactionStatusReply2POSVPNTransactionStatusReply(DeviceTransactionStatusReply statusreply)
+        private DeviceTransactionReply DeviceTransactionStatusReply2DeviceTransactionReply(DeviceTransactionStatusReply statusreply)
         {
             DeviceTransactionReply reply = new DeviceTransactionReply ();
             reply.response = statusreply.response;
@@ -824,10 +819,8 @@ namespace LanbeNix
                 // transaction fields keep their cleared values, with approved set to "E".
                 if ( httpPostReply.response.Trim ().ToUpper () != "ERROR" )
                 {
-                    string recvdata = httpPostReply.recvdata;
-
                     // Convert it to an object for the return
-                    XML2DeviceTransactionReply ( recvdata, ProcessTransactionInternalReply );
+                    XML2DeviceTransactionReply ( httpPostReply.recvdata, ProcessTransactionInternalReply );
 
                 }
                 Log( "Reply = " + ProcessTransactionInternalReply.response + " : " + ProcessTransactionInternalReply.description );
@@ -883,10 +876,8 @@ namespace LanbeNix
 
                 if ( httpPostReply.response.Trim ().ToUpper () != "ERROR" )
                 {
-                    string recvdata = httpPostReply.recvdata;
-
                     // Convert it to an object for the return
-                    XML2DeviceTransactionReply ( recvdata, ProcessTransactionInternalReply );
+                    XML2DeviceTransactionReply ( httpPostReply.recvdata, ProcessTransactionInternalReply );
 
                 }
                 Log( "Reply = " + ProcessTransactionInternalReply.response + " : " + ProcessTransactionInternalReply.description );
@@ -963,7 +954,7 @@ namespace LanbeNix
                         // The final reply replaces the shared instance before the callback is
                         // invoked, so the callback and later synchronous readers see the same
                         // object.
-                        ProcessTransactionInternalReply = DeviceTransactionStatusReply2POSVPNTransactionStatusReply ( statreply );
+                        ProcessTransactionInternalReply = DeviceTransactionStatusReply2DeviceTransactionReply ( statreply );
                         Log( "Executing ReplyCallBack(" + ProcessTransactionInternalReply.response + " : " + ProcessTransactionInternalReply.description );
                         replyCallback ( ProcessTransactionInternalReply );
                         break;
@@ -982,8 +973,8 @@ namespace LanbeNix
 
                 System.Diagnostics.Debug.WriteLine ( "CheckTransactionStatusInternal: Exiting due to the timeout." );
 
-                ProcessTransactionInternalReply.response = "Error";
-                ProcessTransactionInternalReply.responsecode = "2";
+                ProcessTransactionInternalReply.response = ResultCode.Error.ToString();
+                ProcessTransactionInternalReply.responsecode = ((int)ResultCode.Error).ToString();
                 ProcessTransactionInternalReply.description = "Timeout waiting for transaction to complete";
                 ProcessTransactionInternalReply.approved = "U";
 
@@ -1057,7 +1048,7 @@ namespace LanbeNix
                     {
                         Log( "CheckTransactionStatus returned " + statreply.response + " : " + statreply.description );
 
-                        ProcessTransactionInternalReply = DeviceTransactionStatusReply2POSVPNTransactionStatusReply (statreply);
+                        ProcessTransactionInternalReply = DeviceTransactionStatusReply2DeviceTransactionReply (statreply);
                         if ( resultCallback != null )
                         {
                             Log( "Executing ReplyCallBack" );
@@ -1072,8 +1063,8 @@ namespace LanbeNix
                 if ( ProcessTransactionInternalReply.response == "" )
                 {
                     // We timed out
-                    ProcessTransactionInternalReply.response = "Error";
-                    ProcessTransactionInternalReply.responsecode = "2";
+                    ProcessTransactionInternalReply.response = ResultCode.Error.ToString();
+                    ProcessTransactionInternalReply.responsecode = ((int)ResultCode.Error).ToString();
                     ProcessTransactionInternalReply.description = "Timeout waiting for transaction to complete";
                     ProcessTransactionInternalReply.approved = "U";
                 }
@@ -1326,11 +1317,6 @@ namespace LanbeNix
                 reply.description = httpPostReply.description;
                 reply.responseurl = httpPostReply.responseurl;
 
-                // The receive data is read but not parsed into the cancel reply.
-                if ( httpPostReply.response.Trim ().ToUpper () != "ERROR" )
-                {
-                    string recvdata = httpPostReply.recvdata;
-                }
                 Log( "Response : " + httpPostReply.response );
             }
             catch (Exception e)
