@@ -45,72 +45,72 @@ namespace Exerciser_for_VPN
             }
 
 
-            SlimCDTypeLib.DeviceConnectRequest host1 = new SlimCDTypeLib.DeviceConnectRequest();
-            host1.vpn_id = txtVPNID_AsyncSwipe.Text;
-            host1.vpn_username = txtVPNUsername_AsyncSwipe.Text;
-            host1.vpn_password = txtVPNPassword_AsyncSwipe.Text;
-            host1.DLLclass = txtDLLClass_AsyncSwipe.Text;
+            SlimCDTypeLib.DeviceConnectRequest connectRequest = new SlimCDTypeLib.DeviceConnectRequest();
+            connectRequest.vpn_id = txtVPNID_AsyncSwipe.Text;
+            connectRequest.vpn_username = txtVPNUsername_AsyncSwipe.Text;
+            connectRequest.vpn_password = txtVPNPassword_AsyncSwipe.Text;
+            connectRequest.DLLclass = txtDLLClass_AsyncSwipe.Text;
             try
             {
-                host1.port = int.Parse(txtPort_AsyncSwipe.Text);
+                connectRequest.port = int.Parse(txtPort_AsyncSwipe.Text);
             }
             catch
             {
-                host1.port = 0;
+                connectRequest.port = 0;
             }
-            if (host1.port == 0)
+            if (connectRequest.port == 0)
             {
                 // A port of 0, unparsable or out-of-range text all fall back by device class. A
                 // class name starting with "verifone" in any case gets 9001, every other class
                 // gets 12000. The box is rewritten so the user sees the port actually used.
-                if (host1.DLLclass.ToLower().StartsWith("verifone")) host1.port = 9001; else host1.port = 12000;
-                txtPort_AsyncSwipe.Text = host1.port.ToString();
+                if (connectRequest.DLLclass.ToLower().StartsWith("verifone")) connectRequest.port = 9001; else connectRequest.port = 12000;
+                txtPort_AsyncSwipe.Text = connectRequest.port.ToString();
             }
-            host1.ssl = chkSLL_AsyncSwipe.Checked;
-            DeviceTransactionConfig host2 = new DeviceTransactionConfig();
-            host2.cfg_emvEnabled = chkAllowEMV_AsyncSwipe.Checked ? "1" : "0";
-            host2.cfg_swipeEnabled = chkAllowSwiped_AsyncSwipe.Checked ? "1" : "0";
-            host2.cfg_credit = chkCreditCard_AsyncSwipe.Checked ? "1" : "0";
-            host2.cfg_PINdebit = chkPinDebit_AsyncSwipe.Checked ? "1" : "0";
-            host2.cfg_gift = chkGiftCard_AsyncSwipe.Checked ? "1" : "0";
-            host2.cfg_loyalty = chkLoyaltyCard_AsyncSwipe.Checked ? "1" : "0";
-            host2.cfg_cashback = chkDoCashBack_AsyncSwipe.Checked ? "1" : "0";
-            host2.cfg_tip = chkGatherTip_AsyncSwipe.Checked ? "1" : "0";
-            host2.cfg_surcharge = chkSurcharge_AsyncSwipe.Checked ? "1" : "0";
-            host2.cfg_convenienceFee = chkConvenienceFee_AsyncSwipe.Checked ? "1" : "0";
-            host2.cfg_totals = chkTotals_AsyncSwipe.Checked ? "1" : "0";
-            host2.cfg_receipt = chkReceipt_AsyncSwipe.Checked ? "1" : "0";
-            host2.cfg_signature = chkSignature_AsyncSwipe.Checked ? "1" : "0";
-            host2.cfg_quickchip = chkQuickChip_AsyncSwipe.Checked ? "1" : "0";
-            host2.cfg_contactlessMode = cmbContactLess_AsyncSwipe.Text;
-            host2.cfg_requireEncryption = chkRequireEncryption_AsyncSwipe.Checked ? "1" : "0";
+            connectRequest.ssl = chkSLL_AsyncSwipe.Checked;
+            DeviceTransactionConfig transactionConfig = new DeviceTransactionConfig();
+            transactionConfig.cfg_emvEnabled = chkAllowEMV_AsyncSwipe.Checked ? "1" : "0";
+            transactionConfig.cfg_swipeEnabled = chkAllowSwiped_AsyncSwipe.Checked ? "1" : "0";
+            transactionConfig.cfg_credit = chkCreditCard_AsyncSwipe.Checked ? "1" : "0";
+            transactionConfig.cfg_PINdebit = chkPinDebit_AsyncSwipe.Checked ? "1" : "0";
+            transactionConfig.cfg_gift = chkGiftCard_AsyncSwipe.Checked ? "1" : "0";
+            transactionConfig.cfg_loyalty = chkLoyaltyCard_AsyncSwipe.Checked ? "1" : "0";
+            transactionConfig.cfg_cashback = chkDoCashBack_AsyncSwipe.Checked ? "1" : "0";
+            transactionConfig.cfg_tip = chkGatherTip_AsyncSwipe.Checked ? "1" : "0";
+            transactionConfig.cfg_surcharge = chkSurcharge_AsyncSwipe.Checked ? "1" : "0";
+            transactionConfig.cfg_convenienceFee = chkConvenienceFee_AsyncSwipe.Checked ? "1" : "0";
+            transactionConfig.cfg_totals = chkTotals_AsyncSwipe.Checked ? "1" : "0";
+            transactionConfig.cfg_receipt = chkReceipt_AsyncSwipe.Checked ? "1" : "0";
+            transactionConfig.cfg_signature = chkSignature_AsyncSwipe.Checked ? "1" : "0";
+            transactionConfig.cfg_quickchip = chkQuickChip_AsyncSwipe.Checked ? "1" : "0";
+            transactionConfig.cfg_contactlessMode = cmbContactLess_AsyncSwipe.Text;
+            transactionConfig.cfg_requireEncryption = chkRequireEncryption_AsyncSwipe.Checked ? "1" : "0";
             // Unparsable text falls back to "25.00" and the box is rewritten to match. A value
             // that parses round-trips through double, so "25.50" is sent as "25.5" and uses the
             // culture's decimal separator.
-            try { host2.cfg_swipeReceiptThreshold = double.Parse(txtSwipedReceiptThreshold_AsyncSwipe.Text).ToString(); } catch { host2.cfg_swipeReceiptThreshold = "25.00"; txtSwipedReceiptThreshold_AsyncSwipe.Text = "25.00"; };
+            try { transactionConfig.cfg_swipeReceiptThreshold = double.Parse(txtSwipedReceiptThreshold_AsyncSwipe.Text).ToString(); } catch { transactionConfig.cfg_swipeReceiptThreshold = "25.00"; txtSwipedReceiptThreshold_AsyncSwipe.Text = "25.00"; };
             // Unparsable text falls back to "50.00" and the box is rewritten to match. Parsed
             // values are re-emitted with the current culture's ToString, so "50.00" is sent as "50".
-            try { host2.cfg_NOCVM_SignatureThreshold = double.Parse(txtNOCVMSignatureThreshold_Async.Text).ToString(); } catch { host2.cfg_NOCVM_SignatureThreshold = "50.00"; txtNOCVMSignatureThreshold_Async.Text = "50.00"; };
-            DeviceTransactionRequest host3 = new DeviceTransactionRequest();
-            host3.username = txtUsername_AsyncSwipe.Text;
-            host3.password = txtPassword_AsyncSwipe.Text;
+            try { transactionConfig.cfg_NOCVM_SignatureThreshold = double.Parse(txtNOCVMSignatureThreshold_Async.Text).ToString(); } catch { transactionConfig.cfg_NOCVM_SignatureThreshold = "50.00"; txtNOCVMSignatureThreshold_Async.Text = "50.00"; };
+            DeviceTransactionRequest transactionRequest = new DeviceTransactionRequest();
+            transactionRequest.username = txtUsername_AsyncSwipe.Text;
+            transactionRequest.password = txtPassword_AsyncSwipe.Text;
             // Client, site and price IDs become 0 when blank or non-numeric, with no warning to
             // the user.
-            int host4; if (!int.TryParse(txtClientID_AsyncSwipe.Text, out host4)) host4 = 0;
-            host3.clientid = host4;
-            int host5; if (!int.TryParse(txtSiteID_AsyncSwipe.Text, out host5)) host5 = 0;
-            host3.siteid = host5;
-            int host6; if (!int.TryParse(txtPriceID_AsyncSwipe.Text, out host6)) host6 = 0;
-            host3.priceid = host6;
-            host3.product = txtProduct_AsyncSwipe.Text;
-            host3.key = txtKey_AsyncSwipe.Text;
-            host3.transtype = cmbTransType_AsyncSwipe.Text;
-            host3.amount = txtAmount_AsyncSwipe.Text;
+            int clientId; if (!int.TryParse(txtClientID_AsyncSwipe.Text, out clientId)) clientId = 0;
+            transactionRequest.clientid = clientId;
+            int siteId; if (!int.TryParse(txtSiteID_AsyncSwipe.Text, out siteId)) siteId = 0;
+            transactionRequest.siteid = siteId;
+            int priceId; if (!int.TryParse(txtPriceID_AsyncSwipe.Text, out priceId)) priceId = 0;
+            transactionRequest.priceid = priceId;
+            transactionRequest.product = txtProduct_AsyncSwipe.Text;
+            transactionRequest.key = txtKey_AsyncSwipe.Text;
+            transactionRequest.transtype = cmbTransType_AsyncSwipe.Text;
+            transactionRequest.amount = txtAmount_AsyncSwipe.Text;
 
             // Adds to the request's industry_specifics collection. The request is new on every
             // click, so the key cannot already be there.
             if (chkBlindCredit_AsyncSwipe.Checked)
-                host3.industry_specifics.Add("blind_credit", "Yes");
+                transactionRequest.industry_specifics.Add("blind_credit", "Yes");
 
             // A new form is created on every click and replaces the field reference. An earlier
             // window stays open under its own guid.
@@ -125,7 +125,7 @@ namespace Exerciser_for_VPN
             System.Action<DeviceTransactionReply> update_result = AsyncByCallback.ShowResult;
             System.Action<string> update_status = AsyncByCallback.UpdateStatus;
 
-            host.ProcessTransactionAsync(host1, host2, host3, 0, update_result, update_status);
+            host.ProcessTransactionAsync(connectRequest, transactionConfig, transactionRequest, 0, update_result, update_status);
             // ProcessTransactionAsync only starts the work; this reply reports whether the request
             // was accepted, not how the sale ended. The final result arrives later through
             // update_result on the callback form. The comparison ignores case, and a null response
@@ -175,60 +175,60 @@ namespace Exerciser_for_VPN
                 return;
             }
 
-            SlimCDTypeLib.DeviceConnectRequest host1 = new SlimCDTypeLib.DeviceConnectRequest();
-            host1.vpn_id = txtVPNID_AsyncSwipe.Text;
-            host1.vpn_username = txtVPNUsername_AsyncSwipe.Text;
-            host1.vpn_password = txtVPNPassword_AsyncSwipe.Text;
-            host1.DLLclass = txtDLLClass_AsyncSwipe.Text;
+            SlimCDTypeLib.DeviceConnectRequest connectRequest = new SlimCDTypeLib.DeviceConnectRequest();
+            connectRequest.vpn_id = txtVPNID_AsyncSwipe.Text;
+            connectRequest.vpn_username = txtVPNUsername_AsyncSwipe.Text;
+            connectRequest.vpn_password = txtVPNPassword_AsyncSwipe.Text;
+            connectRequest.DLLclass = txtDLLClass_AsyncSwipe.Text;
             try
             {
-                host1.port = int.Parse(txtPort_AsyncSwipe.Text);
+                connectRequest.port = int.Parse(txtPort_AsyncSwipe.Text);
             }
             catch
             {
-                host1.port = 0;
+                connectRequest.port = 0;
             }
-            if (host1.port == 0)
+            if (connectRequest.port == 0)
             {
-                if (host1.DLLclass.ToLower().StartsWith("verifone")) host1.port = 9001; else host1.port = 12000;
-                txtPort_AsyncSwipe.Text = host1.port.ToString();
+                if (connectRequest.DLLclass.ToLower().StartsWith("verifone")) connectRequest.port = 9001; else connectRequest.port = 12000;
+                txtPort_AsyncSwipe.Text = connectRequest.port.ToString();
             }
-            host1.ssl = chkSLL_AsyncSwipe.Checked;
-            DeviceTransactionConfig host2 = new DeviceTransactionConfig();
-            host2.cfg_emvEnabled = chkAllowEMV_AsyncSwipe.Checked ? "1" : "0";
-            host2.cfg_swipeEnabled = chkAllowSwiped_AsyncSwipe.Checked ? "1" : "0";
-            host2.cfg_credit = chkCreditCard_AsyncSwipe.Checked ? "1" : "0";
-            host2.cfg_PINdebit = chkPinDebit_AsyncSwipe.Checked ? "1" : "0";
-            host2.cfg_gift = chkGiftCard_AsyncSwipe.Checked ? "1" : "0";
-            host2.cfg_loyalty = chkLoyaltyCard_AsyncSwipe.Checked ? "1" : "0";
-            host2.cfg_cashback = chkDoCashBack_AsyncSwipe.Checked ? "1" : "0";
-            host2.cfg_tip = chkGatherTip_AsyncSwipe.Checked ? "1" : "0";
-            host2.cfg_surcharge = chkSurcharge_AsyncSwipe.Checked ? "1" : "0";
-            host2.cfg_convenienceFee = chkConvenienceFee_AsyncSwipe.Checked ? "1" : "0";
-            host2.cfg_totals = chkTotals_AsyncSwipe.Checked ? "1" : "0";
-            host2.cfg_receipt = chkReceipt_AsyncSwipe.Checked ? "1" : "0";
-            host2.cfg_signature = chkSignature_AsyncSwipe.Checked ? "1" : "0";
-            host2.cfg_quickchip = chkQuickChip_AsyncSwipe.Checked ? "1" : "0";
-            host2.cfg_contactlessMode = cmbContactLess_AsyncSwipe.Text;
-            host2.cfg_requireEncryption = chkRequireEncryption_AsyncSwipe.Checked ? "1" : "0";
-            try { host2.cfg_swipeReceiptThreshold = double.Parse(txtSwipedReceiptThreshold_AsyncSwipe.Text).ToString(); } catch { host2.cfg_swipeReceiptThreshold = "25.00"; txtSwipedReceiptThreshold_AsyncSwipe.Text = "25.00"; };
-            try { host2.cfg_NOCVM_SignatureThreshold = double.Parse(txtNOCVMSignatureThreshold_Async.Text).ToString(); } catch { host2.cfg_NOCVM_SignatureThreshold = "50.00"; txtNOCVMSignatureThreshold_Async.Text = "50.00"; };
-            DeviceTransactionRequest host3 = new DeviceTransactionRequest();
-            host3.username = txtUsername_AsyncSwipe.Text;
-            host3.password = txtPassword_AsyncSwipe.Text;
-            int host4; if (!int.TryParse(txtClientID_AsyncSwipe.Text, out host4)) host4 = 0;
-            host3.clientid = host4;
-            int host5; if (!int.TryParse(txtSiteID_AsyncSwipe.Text, out host5)) host5 = 0;
-            host3.siteid = host5;
-            int host6; if (!int.TryParse(txtPriceID_AsyncSwipe.Text, out host6)) host6 = 0;
-            host3.priceid = host6;
-            host3.product = txtProduct_AsyncSwipe.Text;
-            host3.key = txtKey_AsyncSwipe.Text;
-            host3.transtype = cmbTransType_AsyncSwipe.Text;
-            host3.amount = txtAmount_AsyncSwipe.Text;
+            connectRequest.ssl = chkSLL_AsyncSwipe.Checked;
+            DeviceTransactionConfig transactionConfig = new DeviceTransactionConfig();
+            transactionConfig.cfg_emvEnabled = chkAllowEMV_AsyncSwipe.Checked ? "1" : "0";
+            transactionConfig.cfg_swipeEnabled = chkAllowSwiped_AsyncSwipe.Checked ? "1" : "0";
+            transactionConfig.cfg_credit = chkCreditCard_AsyncSwipe.Checked ? "1" : "0";
+            transactionConfig.cfg_PINdebit = chkPinDebit_AsyncSwipe.Checked ? "1" : "0";
+            transactionConfig.cfg_gift = chkGiftCard_AsyncSwipe.Checked ? "1" : "0";
+            transactionConfig.cfg_loyalty = chkLoyaltyCard_AsyncSwipe.Checked ? "1" : "0";
+            transactionConfig.cfg_cashback = chkDoCashBack_AsyncSwipe.Checked ? "1" : "0";
+            transactionConfig.cfg_tip = chkGatherTip_AsyncSwipe.Checked ? "1" : "0";
+            transactionConfig.cfg_surcharge = chkSurcharge_AsyncSwipe.Checked ? "1" : "0";
+            transactionConfig.cfg_convenienceFee = chkConvenienceFee_AsyncSwipe.Checked ? "1" : "0";
+            transactionConfig.cfg_totals = chkTotals_AsyncSwipe.Checked ? "1" : "0";
+            transactionConfig.cfg_receipt = chkReceipt_AsyncSwipe.Checked ? "1" : "0";
+            transactionConfig.cfg_signature = chkSignature_AsyncSwipe.Checked ? "1" : "0";
+            transactionConfig.cfg_quickchip = chkQuickChip_AsyncSwipe.Checked ? "1" : "0";
+            transactionConfig.cfg_contactlessMode = cmbContactLess_AsyncSwipe.Text;
+            transactionConfig.cfg_requireEncryption = chkRequireEncryption_AsyncSwipe.Checked ? "1" : "0";
+            try { transactionConfig.cfg_swipeReceiptThreshold = double.Parse(txtSwipedReceiptThreshold_AsyncSwipe.Text).ToString(); } catch { transactionConfig.cfg_swipeReceiptThreshold = "25.00"; txtSwipedReceiptThreshold_AsyncSwipe.Text = "25.00"; };
+            try { transactionConfig.cfg_NOCVM_SignatureThreshold = double.Parse(txtNOCVMSignatureThreshold_Async.Text).ToString(); } catch { transactionConfig.cfg_NOCVM_SignatureThreshold = "50.00"; txtNOCVMSignatureThreshold_Async.Text = "50.00"; };
+            DeviceTransactionRequest transactionRequest = new DeviceTransactionRequest();
+            transactionRequest.username = txtUsername_AsyncSwipe.Text;
+            transactionRequest.password = txtPassword_AsyncSwipe.Text;
+            int clientId; if (!int.TryParse(txtClientID_AsyncSwipe.Text, out clientId)) clientId = 0;
+            transactionRequest.clientid = clientId;
+            int siteId; if (!int.TryParse(txtSiteID_AsyncSwipe.Text, out siteId)) siteId = 0;
+            transactionRequest.siteid = siteId;
+            int priceId; if (!int.TryParse(txtPriceID_AsyncSwipe.Text, out priceId)) priceId = 0;
+            transactionRequest.priceid = priceId;
+            transactionRequest.product = txtProduct_AsyncSwipe.Text;
+            transactionRequest.key = txtKey_AsyncSwipe.Text;
+            transactionRequest.transtype = cmbTransType_AsyncSwipe.Text;
+            transactionRequest.amount = txtAmount_AsyncSwipe.Text;
 
             if (chkBlindCredit_AsyncSwipe.Checked)
-                host3.industry_specifics.Add("blind_credit", "Yes");
+                transactionRequest.industry_specifics.Add("blind_credit", "Yes");
 
             AsyncByPolling = new frmAsyncByPolling();
             AsyncByPolling.Test = chkTest_AsyncSwipe.Checked;
@@ -237,7 +237,7 @@ namespace Exerciser_for_VPN
 
             // Passing null for both delegates sends no progress or result callbacks. The polling
             // form must fetch the outcome itself using the guid and credentials set below.
-            host.ProcessTransactionAsync(host1, host2, host3, 0, null, null);
+            host.ProcessTransactionAsync(connectRequest, transactionConfig, transactionRequest, 0, null, null);
             if (host.ProcessTransactionAsyncInternalReply.response.ToUpper() == "SUCCESS")
             {
                 AsyncByPolling.Guid = host.ProcessTransactionAsyncInternalReply.guid;
@@ -282,58 +282,58 @@ namespace Exerciser_for_VPN
                 return;
             }
 
-            SlimCDTypeLib.DeviceConnectRequest host1 = new SlimCDTypeLib.DeviceConnectRequest();
-            host1.vpn_id = txtVPNID_AsyncKey.Text;
-            host1.vpn_username = txtVPNUsername_AsyncKey.Text;
-            host1.vpn_password = txtVPNPassword_AsyncKey.Text;
-            host1.DLLclass = txtDLLClass_AsyncKey.Text;
+            SlimCDTypeLib.DeviceConnectRequest connectRequest = new SlimCDTypeLib.DeviceConnectRequest();
+            connectRequest.vpn_id = txtVPNID_AsyncKey.Text;
+            connectRequest.vpn_username = txtVPNUsername_AsyncKey.Text;
+            connectRequest.vpn_password = txtVPNPassword_AsyncKey.Text;
+            connectRequest.DLLclass = txtDLLClass_AsyncKey.Text;
             try
             {
-                host1.port = int.Parse(txtPort_AsyncKey.Text);
+                connectRequest.port = int.Parse(txtPort_AsyncKey.Text);
             }
             catch
             {
-                host1.port = 0;
+                connectRequest.port = 0;
             }
-            if (host1.port == 0)
+            if (connectRequest.port == 0)
             {
-                if (host1.DLLclass.ToLower().StartsWith("verifone")) host1.port = 9001; else host1.port = 12000;
-                txtPort_AsyncKey.Text = host1.port.ToString();
+                if (connectRequest.DLLclass.ToLower().StartsWith("verifone")) connectRequest.port = 9001; else connectRequest.port = 12000;
+                txtPort_AsyncKey.Text = connectRequest.port.ToString();
             }
-            host1.ssl = chkSLL_AsyncKey.Checked;
-            DeviceKeyedTransactionConfig host2 = new DeviceKeyedTransactionConfig();
-            host2.cfg_credit = chkCreditCard_AsyncKey.Checked ? "1" : "0";
-            host2.cfg_gift = chkGiftCard_AsyncKey.Checked ? "1" : "0";
-            host2.cfg_tip = chkGatherTip_AsyncKey.Checked ? "1" : "0";
-            host2.cfg_surcharge = chkSurcharge_AsyncKey.Checked ? "1" : "0";
-            host2.cfg_convenienceFee = chkConvenienceFee_AsyncKey.Checked ? "1" : "0";
-            host2.cfg_totals = chkTotals_AsyncKey.Checked ? "1" : "0";
-            host2.cfg_receipt = chkReceipt_AsyncKey.Checked ? "1" : "0";
-            host2.cfg_signature = chkSignature_AsyncKey.Checked ? "1" : "0";
-            host2.cfg_cvv2prompt = chkCVV2Prompt_AsyncKey.Checked ? "1" : "0";
-            host2.cfg_zipprompt = chkZipPrompt_AsyncKey.Checked ? "1" : "0";
-            host2.cfg_addressprompt = chkAddressPrompt_AsyncKey.Checked ? "1" : "0";
-            host2.cfg_requireEncryption = chkRequireEncryption_AsyncKey.Checked ? "1" : "0";
-            try { host2.cfg_swipeReceiptThreshold = double.Parse(txtSwipedReceiptThreshold_AsyncKey.Text).ToString(); } catch { host2.cfg_swipeReceiptThreshold = "25.00"; txtSwipedReceiptThreshold_AsyncKey.Text = "25.00"; };
+            connectRequest.ssl = chkSLL_AsyncKey.Checked;
+            DeviceKeyedTransactionConfig transactionConfig = new DeviceKeyedTransactionConfig();
+            transactionConfig.cfg_credit = chkCreditCard_AsyncKey.Checked ? "1" : "0";
+            transactionConfig.cfg_gift = chkGiftCard_AsyncKey.Checked ? "1" : "0";
+            transactionConfig.cfg_tip = chkGatherTip_AsyncKey.Checked ? "1" : "0";
+            transactionConfig.cfg_surcharge = chkSurcharge_AsyncKey.Checked ? "1" : "0";
+            transactionConfig.cfg_convenienceFee = chkConvenienceFee_AsyncKey.Checked ? "1" : "0";
+            transactionConfig.cfg_totals = chkTotals_AsyncKey.Checked ? "1" : "0";
+            transactionConfig.cfg_receipt = chkReceipt_AsyncKey.Checked ? "1" : "0";
+            transactionConfig.cfg_signature = chkSignature_AsyncKey.Checked ? "1" : "0";
+            transactionConfig.cfg_cvv2prompt = chkCVV2Prompt_AsyncKey.Checked ? "1" : "0";
+            transactionConfig.cfg_zipprompt = chkZipPrompt_AsyncKey.Checked ? "1" : "0";
+            transactionConfig.cfg_addressprompt = chkAddressPrompt_AsyncKey.Checked ? "1" : "0";
+            transactionConfig.cfg_requireEncryption = chkRequireEncryption_AsyncKey.Checked ? "1" : "0";
+            try { transactionConfig.cfg_swipeReceiptThreshold = double.Parse(txtSwipedReceiptThreshold_AsyncKey.Text).ToString(); } catch { transactionConfig.cfg_swipeReceiptThreshold = "25.00"; txtSwipedReceiptThreshold_AsyncKey.Text = "25.00"; };
             // The keyed config always sends a NOCVM signature threshold of 0.00; no box on this
             // tab feeds it.
-            host2.cfg_NOCVM_SignatureThreshold = "0.00";
-            SlimCDTypeLib.DeviceTransactionRequest host3 = new SlimCDTypeLib.DeviceTransactionRequest();
-            host3.username = txtUsername_AsyncKey.Text;
-            host3.password = txtPassword_AsyncKey.Text;
-            int host4; if (!int.TryParse(txtClientID_AsyncKey.Text, out host4)) host4 = 0;
-            host3.clientid = host4;
-            int host5; if (!int.TryParse(txtSiteID_AsyncKey.Text, out host5)) host5 = 0;
-            host3.siteid = host5;
-            int host6; if (!int.TryParse(txtPriceID_AsyncKey.Text, out host6)) host6 = 0;
-            host3.priceid = host6;
-            host3.product = txtProduct_AsyncKey.Text;
-            host3.key = txtKey_AsyncKey.Text;
-            host3.transtype = cmbTransType_AsyncKey.Text;
-            host3.amount = txtAmount_AsyncKey.Text;
+            transactionConfig.cfg_NOCVM_SignatureThreshold = "0.00";
+            SlimCDTypeLib.DeviceTransactionRequest transactionRequest = new SlimCDTypeLib.DeviceTransactionRequest();
+            transactionRequest.username = txtUsername_AsyncKey.Text;
+            transactionRequest.password = txtPassword_AsyncKey.Text;
+            int clientId; if (!int.TryParse(txtClientID_AsyncKey.Text, out clientId)) clientId = 0;
+            transactionRequest.clientid = clientId;
+            int siteId; if (!int.TryParse(txtSiteID_AsyncKey.Text, out siteId)) siteId = 0;
+            transactionRequest.siteid = siteId;
+            int priceId; if (!int.TryParse(txtPriceID_AsyncKey.Text, out priceId)) priceId = 0;
+            transactionRequest.priceid = priceId;
+            transactionRequest.product = txtProduct_AsyncKey.Text;
+            transactionRequest.key = txtKey_AsyncKey.Text;
+            transactionRequest.transtype = cmbTransType_AsyncKey.Text;
+            transactionRequest.amount = txtAmount_AsyncKey.Text;
 
             if (chkBlindCredit_AsyncKey.Checked)
-                host3.industry_specifics.Add("blind_credit", "Yes");
+                transactionRequest.industry_specifics.Add("blind_credit", "Yes");
 
             AsyncByCallback = new frmAsyncByCallback();
             AsyncByCallback.Test = chkTest_AsyncKey.Checked;
@@ -343,7 +343,7 @@ namespace Exerciser_for_VPN
             System.Action<DeviceTransactionReply> update_result = AsyncByCallback.ShowResult;
             System.Action<string> update_status = AsyncByCallback.UpdateStatus;
 
-            host.ProcessKeyedTransactionAsync(host1, host2, host3, 0, update_result, update_status);
+            host.ProcessKeyedTransactionAsync(connectRequest, transactionConfig, transactionRequest, 0, update_result, update_status);
             if (host.ProcessTransactionAsyncInternalReply.response.ToUpper() == "SUCCESS")
             {
                 AsyncByCallback.Guid = host.ProcessTransactionAsyncInternalReply.guid;
@@ -386,63 +386,63 @@ namespace Exerciser_for_VPN
                 return;
             }
 
-            SlimCDTypeLib.DeviceConnectRequest host1 = new SlimCDTypeLib.DeviceConnectRequest();
-            host1.vpn_id = txtVPNID_AsyncKey.Text;
-            host1.vpn_username = txtVPNUsername_AsyncKey.Text;
-            host1.vpn_password = txtVPNPassword_AsyncKey.Text;
-            host1.DLLclass = txtDLLClass_AsyncKey.Text;
+            SlimCDTypeLib.DeviceConnectRequest connectRequest = new SlimCDTypeLib.DeviceConnectRequest();
+            connectRequest.vpn_id = txtVPNID_AsyncKey.Text;
+            connectRequest.vpn_username = txtVPNUsername_AsyncKey.Text;
+            connectRequest.vpn_password = txtVPNPassword_AsyncKey.Text;
+            connectRequest.DLLclass = txtDLLClass_AsyncKey.Text;
             try
             {
-                host1.port = int.Parse(txtPort_AsyncKey.Text);
+                connectRequest.port = int.Parse(txtPort_AsyncKey.Text);
             }
             catch
             {
-                host1.port = 0;
+                connectRequest.port = 0;
             }
-            if (host1.port == 0)
+            if (connectRequest.port == 0)
             {
-                if (host1.DLLclass.ToLower().StartsWith("verifone")) host1.port = 9001; else host1.port = 12000;
-                txtPort_AsyncKey.Text = host1.port.ToString();
+                if (connectRequest.DLLclass.ToLower().StartsWith("verifone")) connectRequest.port = 9001; else connectRequest.port = 12000;
+                txtPort_AsyncKey.Text = connectRequest.port.ToString();
             }
-            host1.ssl = chkSLL_AsyncKey.Checked;
-            DeviceKeyedTransactionConfig host2 = new DeviceKeyedTransactionConfig();
-            host2.cfg_credit = chkCreditCard_AsyncKey.Checked ? "1" : "0";
-            host2.cfg_gift = chkGiftCard_AsyncKey.Checked ? "1" : "0";
-            host2.cfg_tip = chkGatherTip_AsyncKey.Checked ? "1" : "0";
-            host2.cfg_surcharge = chkSurcharge_AsyncKey.Checked ? "1" : "0";
-            host2.cfg_convenienceFee = chkConvenienceFee_AsyncKey.Checked ? "1" : "0";
-            host2.cfg_totals = chkTotals_AsyncKey.Checked ? "1" : "0";
-            host2.cfg_receipt = chkReceipt_AsyncKey.Checked ? "1" : "0";
-            host2.cfg_signature = chkSignature_AsyncKey.Checked ? "1" : "0";
-            host2.cfg_cvv2prompt = chkCVV2Prompt_AsyncKey.Checked ? "1" : "0";
-            host2.cfg_zipprompt = chkZipPrompt_AsyncKey.Checked ? "1" : "0";
-            host2.cfg_addressprompt = chkAddressPrompt_AsyncKey.Checked ? "1" : "0";
-            host2.cfg_requireEncryption = chkRequireEncryption_AsyncKey.Checked ? "1" : "0";
-            try { host2.cfg_swipeReceiptThreshold = double.Parse(txtSwipedReceiptThreshold_AsyncKey.Text).ToString(); } catch { host2.cfg_swipeReceiptThreshold = "25.00"; txtSwipedReceiptThreshold_AsyncKey.Text = "25.00"; };
-            host2.cfg_NOCVM_SignatureThreshold = "0.00";
-            SlimCDTypeLib.DeviceTransactionRequest host3 = new SlimCDTypeLib.DeviceTransactionRequest();
-            host3.username = txtUsername_AsyncKey.Text;
-            host3.password = txtPassword_AsyncKey.Text;
-            int host4; if (!int.TryParse(txtClientID_AsyncKey.Text, out host4)) host4 = 0;
-            host3.clientid = host4;
-            int host5; if (!int.TryParse(txtSiteID_AsyncKey.Text, out host5)) host5 = 0;
-            host3.siteid = host5;
-            int host6; if (!int.TryParse(txtPriceID_AsyncKey.Text, out host6)) host6 = 0;
-            host3.priceid = host6;
-            host3.product = txtProduct_AsyncKey.Text;
-            host3.key = txtKey_AsyncKey.Text;
-            host3.transtype = cmbTransType_AsyncKey.Text;
-            host3.amount = txtAmount_AsyncKey.Text;
+            connectRequest.ssl = chkSLL_AsyncKey.Checked;
+            DeviceKeyedTransactionConfig transactionConfig = new DeviceKeyedTransactionConfig();
+            transactionConfig.cfg_credit = chkCreditCard_AsyncKey.Checked ? "1" : "0";
+            transactionConfig.cfg_gift = chkGiftCard_AsyncKey.Checked ? "1" : "0";
+            transactionConfig.cfg_tip = chkGatherTip_AsyncKey.Checked ? "1" : "0";
+            transactionConfig.cfg_surcharge = chkSurcharge_AsyncKey.Checked ? "1" : "0";
+            transactionConfig.cfg_convenienceFee = chkConvenienceFee_AsyncKey.Checked ? "1" : "0";
+            transactionConfig.cfg_totals = chkTotals_AsyncKey.Checked ? "1" : "0";
+            transactionConfig.cfg_receipt = chkReceipt_AsyncKey.Checked ? "1" : "0";
+            transactionConfig.cfg_signature = chkSignature_AsyncKey.Checked ? "1" : "0";
+            transactionConfig.cfg_cvv2prompt = chkCVV2Prompt_AsyncKey.Checked ? "1" : "0";
+            transactionConfig.cfg_zipprompt = chkZipPrompt_AsyncKey.Checked ? "1" : "0";
+            transactionConfig.cfg_addressprompt = chkAddressPrompt_AsyncKey.Checked ? "1" : "0";
+            transactionConfig.cfg_requireEncryption = chkRequireEncryption_AsyncKey.Checked ? "1" : "0";
+            try { transactionConfig.cfg_swipeReceiptThreshold = double.Parse(txtSwipedReceiptThreshold_AsyncKey.Text).ToString(); } catch { transactionConfig.cfg_swipeReceiptThreshold = "25.00"; txtSwipedReceiptThreshold_AsyncKey.Text = "25.00"; };
+            transactionConfig.cfg_NOCVM_SignatureThreshold = "0.00";
+            SlimCDTypeLib.DeviceTransactionRequest transactionRequest = new SlimCDTypeLib.DeviceTransactionRequest();
+            transactionRequest.username = txtUsername_AsyncKey.Text;
+            transactionRequest.password = txtPassword_AsyncKey.Text;
+            int clientId; if (!int.TryParse(txtClientID_AsyncKey.Text, out clientId)) clientId = 0;
+            transactionRequest.clientid = clientId;
+            int siteId; if (!int.TryParse(txtSiteID_AsyncKey.Text, out siteId)) siteId = 0;
+            transactionRequest.siteid = siteId;
+            int priceId; if (!int.TryParse(txtPriceID_AsyncKey.Text, out priceId)) priceId = 0;
+            transactionRequest.priceid = priceId;
+            transactionRequest.product = txtProduct_AsyncKey.Text;
+            transactionRequest.key = txtKey_AsyncKey.Text;
+            transactionRequest.transtype = cmbTransType_AsyncKey.Text;
+            transactionRequest.amount = txtAmount_AsyncKey.Text;
 
             if (chkBlindCredit_AsyncKey.Checked)
-                host3.industry_specifics.Add("blind_credit", "Yes");
+                transactionRequest.industry_specifics.Add("blind_credit", "Yes");
 
             AsyncByPolling = new frmAsyncByPolling();
             AsyncByPolling.Test = chkTest_AsyncKey.Checked;
             AsyncByPolling.Username = txtUsername_AsyncKey.Text;
             AsyncByPolling.Password = txtPassword_AsyncKey.Text;
 
-            host.ProcessKeyedTransactionAsync(host1, host2, host3, 0, null, null);
+            host.ProcessKeyedTransactionAsync(connectRequest, transactionConfig, transactionRequest, 0, null, null);
             if (host.ProcessTransactionAsyncInternalReply.response.ToUpper() == "SUCCESS")
             {
                 AsyncByPolling.Guid = host.ProcessTransactionAsyncInternalReply.guid;

@@ -19,8 +19,7 @@ namespace Exerciser_for_VPN
             LanbeNix.SlimCDPOSVPN conn = new LanbeNix.SlimCDPOSVPN();
             conn.Test = false;	// No Test.DLL
 
-            // Overwritten by whichever ProcessFormStart overload runs below.
-            SlimCDTypeLib.ProcessFormStartReply res = new SlimCDTypeLib.ProcessFormStartReply();
+            SlimCDTypeLib.ProcessFormStartReply res;
 
             // An empty guid means no session yet, so the first start sends the full connect
             // settings and the gateway opens the device connection.
@@ -339,26 +338,26 @@ namespace Exerciser_for_VPN
             {
                 case "radioButtonNumeric":
                 case "radioButtonAlpha":
-                    this.labelFormat.Visible = rb.Checked ? true : false;
-                    this.textBoxFormat.Visible = rb.Checked ? true : false;
+                    this.labelFormat.Visible = rb.Checked;
+                    this.textBoxFormat.Visible = rb.Checked;
 
-                    this.labelMask.Visible = rb.Checked ? true : false;
-                    this.textBoxMask.Visible = rb.Checked ? true : false;
+                    this.labelMask.Visible = rb.Checked;
+                    this.textBoxMask.Visible = rb.Checked;
 
-                    this.labelMinLength.Visible = rb.Checked ? true : false;
-                    this.textBoxMinLength.Visible = rb.Checked ? true : false;
+                    this.labelMinLength.Visible = rb.Checked;
+                    this.textBoxMinLength.Visible = rb.Checked;
 
-                    this.labelMaxLength.Visible = rb.Checked ? true : false;
-                    this.textBoxMaxLength.Visible = rb.Checked ? true : false;
+                    this.labelMaxLength.Visible = rb.Checked;
+                    this.textBoxMaxLength.Visible = rb.Checked;
                     break;
 
                 case "radioButtonTAndC":
-                    this.textBoxTCFileName.Visible = rb.Checked ? true : false;
+                    this.textBoxTCFileName.Visible = rb.Checked;
                     break;
 
                 case "radioButtonSignature":
-                    this.labelSignaturePrompt.Visible = rb.Checked ? true : false;
-                    this.textBoxSignaturePrompt.Visible = rb.Checked ? true : false;
+                    this.labelSignaturePrompt.Visible = rb.Checked;
+                    this.textBoxSignaturePrompt.Visible = rb.Checked;
                     break;
 
             }
@@ -723,7 +722,7 @@ namespace Exerciser_for_VPN
             switch (rb.Name)
             {
                 case "radioButtonLineItem":
-                    this.numericUpDownLineItem.Visible = rb.Checked ? true : false;
+                    this.numericUpDownLineItem.Visible = rb.Checked;
                     break;
 
                 // Bottom Line has no extra fields of its own.
@@ -732,8 +731,8 @@ namespace Exerciser_for_VPN
                     break;
 
                 case "radioButtonScrollingLine":
-                    this.labelTotalLine.Visible = rb.Checked ? true : false;
-                    this.textBoxTotalLine.Visible = rb.Checked ? true : false;
+                    this.labelTotalLine.Visible = rb.Checked;
+                    this.textBoxTotalLine.Visible = rb.Checked;
                     break;
 
             }

@@ -427,8 +427,8 @@ namespace Exerciser_for_VPN
         /// </summary>
         private void btnProcessTransactionSync_Click(object sender, EventArgs e)
         {
-            SlimCDPOSVPN svpOs = new SlimCDPOSVPN();
-            svpOs.Test = chkTest_SyncSwipe.Checked;
+            SlimCDPOSVPN host = new SlimCDPOSVPN();
+            host.Test = chkTest_SyncSwipe.Checked;
             // These checks only cover the connection fields. Account fields are not validated, and
             // bad numbers become 0 further down.
             if (string.IsNullOrWhiteSpace(this.txtVPNUsername_SyncSwipe.Text))
@@ -552,7 +552,7 @@ namespace Exerciser_for_VPN
 
                 DeviceTransactionReply reply;
                 // The reply's description and response are shown without checking for null.
-                reply = svpOs.ProcessTransaction(request, configXML, transactionXML, 0);
+                reply = host.ProcessTransaction(request, configXML, transactionXML, 0);
                 MessageBox.Show(reply.description, reply.response);
             }
         }
@@ -563,8 +563,8 @@ namespace Exerciser_for_VPN
         /// </summary>
         private void btnProcessKeyedTransactionSync_Click(object sender, EventArgs e)
         {
-            SlimCDPOSVPN svpOs = new SlimCDPOSVPN();
-            svpOs.Test = chkTest_SyncKey.Checked;
+            SlimCDPOSVPN host = new SlimCDPOSVPN();
+            host.Test = chkTest_SyncKey.Checked;
             if (string.IsNullOrWhiteSpace(this.txtVPNUsername_SyncKey.Text))
             {
                 MessageBox.Show("User Name cannot be blank");
@@ -661,7 +661,7 @@ namespace Exerciser_for_VPN
                 if (chkBlindCredit_SyncKey.Checked) transactionXML.industry_specifics.Add("blind_credit", "Yes");
 
                 DeviceTransactionReply reply;
-                reply = svpOs.ProcessKeyedTransaction(request, configXML, transactionXML, 0);
+                reply = host.ProcessKeyedTransaction(request, configXML, transactionXML, 0);
                 MessageBox.Show(reply.description, reply.response);
             }
         }

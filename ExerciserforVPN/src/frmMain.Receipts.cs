@@ -16,15 +16,15 @@ namespace Exerciser_for_VPN
         {
             if (!string.IsNullOrWhiteSpace(txtGateID_Receipt.Text))
             {
-                int port = -1;
-                if (!int.TryParse(txtGateID_Receipt.Text, out port))
+                int gateid = -1;
+                if (!int.TryParse(txtGateID_Receipt.Text, out gateid))
                 {
                     MessageBox.Show("GateID must be numeric");
                 } 
 
-                SlimCD.Images imagesTest = new SlimCD.Images();
-                imagesTest.statsURL = chkTest_Receipt.Checked ? SlimCD.SlimCD.default_test_statsURL : SlimCD.SlimCD.default_statsURL;
-                imagesTest.transURL = chkTest_Receipt.Checked ? SlimCD.SlimCD.default_test_transURL : SlimCD.SlimCD.default_transURL;
+                SlimCD.Images imagesClient = new SlimCD.Images();
+                imagesClient.statsURL = chkTest_Receipt.Checked ? SlimCD.SlimCD.default_test_statsURL : SlimCD.SlimCD.default_statsURL;
+                imagesClient.transURL = chkTest_Receipt.Checked ? SlimCD.SlimCD.default_test_transURL : SlimCD.SlimCD.default_transURL;
 
 
             }
@@ -39,38 +39,37 @@ namespace Exerciser_for_VPN
             // A blank or whitespace gate number does nothing, with no warning.
             if (!string.IsNullOrWhiteSpace(txtGateID_Receipt.Text))
             {
-                int port = -1;
+                int gateid = -1;
                 // TryParse overwrites the -1 with 0 on failure, so the request is built only in
-                // the else branch, where port holds the parsed number.
-                if (!int.TryParse(txtGateID_Receipt.Text, out port))
+                // the else branch, where gateid holds the parsed number.
+                if (!int.TryParse(txtGateID_Receipt.Text, out gateid))
                 {
                     MessageBox.Show("GateID must be numeric");
                 }
                 else
                 {
-                    SlimCD.Images imagesTest = new SlimCD.Images();
+                    SlimCD.Images imagesClient = new SlimCD.Images();
                     // The checkbox picks the test or live endpoints, and the link below reuses
                     // statsURL so it points at the same service.
-                    imagesTest.statsURL = chkTest_Receipt.Checked ? SlimCD.SlimCD.default_test_statsURL : SlimCD.SlimCD.default_statsURL;
-                    imagesTest.transURL = chkTest_Receipt.Checked ? SlimCD.SlimCD.default_test_transURL : SlimCD.SlimCD.default_transURL;
+                    imagesClient.statsURL = chkTest_Receipt.Checked ? SlimCD.SlimCD.default_test_statsURL : SlimCD.SlimCD.default_statsURL;
+                    imagesClient.transURL = chkTest_Receipt.Checked ? SlimCD.SlimCD.default_test_transURL : SlimCD.SlimCD.default_transURL;
 
                     SlimCD.Images.GetSignatureImageRequest request = new SlimCD.Images.GetSignatureImageRequest();
                     request.username = txtUsername_Receipt.Text;
                     request.password = txtPassword_Receipt.Text;
-                    request.gateid = port;
+                    request.gateid = gateid;
                     request.filetype = "BMP";
                     // Asks for an image 5 pixels smaller than the picture box each way, e.g. a
                     // 200x100 box requests 195x95.
                     request.width = imgSignature_Receipt.Width - 5;
                     request.height = imgSignature_Receipt.Height - 5;
 
-                    SlimCD.Images.GetSignatureImageReply reply = new SlimCD.Images.GetSignatureImageReply();
-                    reply = imagesTest.GetSignatureImage(request, 60);
+                    SlimCD.Images.GetSignatureImageReply reply = imagesClient.GetSignatureImage(request, 60);
 
                     imgSignature_Receipt.Image = reply.image;
                     // EscapeDataString keeps an & or = in the username or password from splitting
                     // the query string.
-                    txtReceiptAsURL_Receipt.Text = imagesTest.statsURL + "/wswebservices/GetSignatureImage.ashx?username=" + Uri.EscapeDataString(txtUsername_Receipt.Text) + "&password=" + Uri.EscapeDataString(txtPassword_Receipt.Text) + "&gateid=" + (port).ToString() + "&filetype=PNG";
+                    txtReceiptAsURL_Receipt.Text = imagesClient.statsURL + "/wswebservices/GetSignatureImage.ashx?username=" + Uri.EscapeDataString(txtUsername_Receipt.Text) + "&password=" + Uri.EscapeDataString(txtPassword_Receipt.Text) + "&gateid=" + gateid.ToString() + "&filetype=PNG";
                 }
 
             }

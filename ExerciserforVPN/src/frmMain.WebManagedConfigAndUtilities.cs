@@ -83,8 +83,7 @@ namespace Exerciser_for_VPN
                                 this.txtVPNID_Reset.Text =
                                     foundPinpad.vpn_id;
 
-                            // The second group of tabs gets the same vpn_id. Splitting the chain
-                            // into two groups of four does not change the result.
+                            // The second group of tabs gets the same vpn_id.
                             this.txtVPNID_SyncKey.Text =
                                 this.txtVPNID_SyncSwipe.Text =
                                 this.txtVPNID_TestConn.Text =
@@ -209,8 +208,7 @@ namespace Exerciser_for_VPN
                                     yes_or_no(foundPinpad.cfg_surcharge);
 
                             // Totals for the key and async tabs is set here, and the sync swipe
-                            // and Web-Managed boxes are set further down. All five take
-                            // cfg_totals, so the gap does not matter.
+                            // and Web-Managed boxes are set further down.
                             this.chkTotals_AsyncKey.Checked =
                                 this.chkTotals_AsyncSwipe.Checked =
                                 this.chkTotals_SyncKey.Checked =
@@ -489,8 +487,6 @@ namespace Exerciser_for_VPN
             this.chkZipPrompt_WebMgdConfig.Checked =
                 false;
 
-            // This group is split into two statements, but all three address prompt boxes still
-            // end up false.
             this.chkAddressPrompt_AsyncKey.Checked =
             this.chkAddressPrompt_SyncKey.Checked =
                 false;
@@ -764,10 +760,8 @@ namespace Exerciser_for_VPN
                 getReceiptRequest.gateid = gateid;
 
                 // get reply from SlimCD
-                Images.GetReceiptReply getReceiptReply = new Images.GetReceiptReply();
-                // The second argument is passed as 60. The reply object created on the line above
-                // is replaced by this call's result.
-                getReceiptReply = imagesClient.GetReceipt(getReceiptRequest, 60);
+                // The second argument is passed as 60.
+                Images.GetReceiptReply getReceiptReply = imagesClient.GetReceipt(getReceiptRequest, 60);
 
                 // process reply
                 this.txtReceiptAsText_Receipt.Text = getReceiptReply.receipttext;
