@@ -141,7 +141,7 @@ public class ExerciserTests
     [Fact]
     public void GetReceiptShowsTheReceiptOfASale()
     {
-        var sale = new SlimCDPOSVPN { Test = true }.ProcessTransaction(SlimCDPOSVPNJobTests.Pad(), new DeviceTransactionConfig(), SlimCDPOSVPNJobTests.Sale("42.00"));
+        var sale = new SlimCDPOSVPN { Test = true }.ProcessTransaction(SlimCDPOSVPNTests.Pad(), new DeviceTransactionConfig(), SlimCDPOSVPNTests.Sale("42.00"));
         using (var form = Ui.Shown())
         {
             form.Get<TextBox>("txtUsername_Receipt").Text = "1032";

@@ -8,9 +8,9 @@ using ObviRio;
 using SlimCDTypeLib;
 using Xunit;
 
-// The library's jobs, run through the gateway stand-in.
+// The library's calls, run through the gateway stand-in.
 [Collection("Gateway")]
-public class SlimCDPOSVPNJobTests
+public class SlimCDPOSVPNTests
 {
     internal static DeviceConnectRequest Pad(string vpnId = "TEST1", string dllClass = "VERIFONE", int port = 9001, string password = "<PASSWORD_1032>") =>
         new DeviceConnectRequest { vpn_username = "1032", vpn_password = password, vpn_id = vpnId, DLLclass = dllClass, port = port };
@@ -143,15 +143,15 @@ public class SlimCDPOSVPNJobTests
 }
 
 [Collection("Gateway")]
-public class PosVpnJobTests
+public class PosVpnTests
 {
     private static PosVpn Connect(DeviceConnectRequest pad) => new PosVpn(pad, isTestingServer: true, statusCheckDelay: 50, writeLog: _ => { });
 
     [Fact]
     public void PinPadConnectedOnlyWhereAPadAnswers()
     {
-        using (var connected = Connect(SlimCDPOSVPNJobTests.Pad()))
-        using (var absent = Connect(SlimCDPOSVPNJobTests.Pad(port: 9999)))
+        using (var connected = Connect(SlimCDPOSVPNTests.Pad()))
+        using (var absent = Connect(SlimCDPOSVPNTests.Pad(port: 9999)))
         {
             Assert.True(connected.IsPinPadConnected());
             Assert.False(absent.IsPinPadConnected());
@@ -161,12 +161,12 @@ public class PosVpnJobTests
     [Fact]
     public void AsyncSaleTakesItsDeferredAmount()
     {
-        using (var posVpn = Connect(SlimCDPOSVPNJobTests.Pad()))
+        using (var posVpn = Connect(SlimCDPOSVPNTests.Pad()))
         {
             var done = new ManualResetEvent(false);
             DeviceTransactionReply result = null;
             // -1 waits for the gateway without limit.
-            var started = posVpn.ProcessTransactionAsync(SlimCDPOSVPNJobTests.Sale("0.00"), new DeviceTransactionConfig { cfg_deferredAmount = "1" }, -1,
+            var started = posVpn.ProcessTransactionAsync(SlimCDPOSVPNTests.Sale("0.00"), new DeviceTransactionConfig { cfg_deferredAmount = "1" }, -1,
                 reply => { result = reply; done.Set(); });
             Assert.Equal("Success", started.response);
 
@@ -181,12 +181,12 @@ public class PosVpnJobTests
     [Fact]
     public void CancelledKeyedSaleEndsCancelled()
     {
-        using (var posVpn = Connect(SlimCDPOSVPNJobTests.Pad()))
+        using (var posVpn = Connect(SlimCDPOSVPNTests.Pad()))
         {
             Assert.Equal("Error", posVpn.CancelTransaction().response);
             var done = new ManualResetEvent(false);
             DeviceTransactionReply result = null;
-            posVpn.ProcessKeyedTransactionAsync(SlimCDPOSVPNJobTests.Sale("5.00"), new DeviceKeyedTransactionConfig(), 0, reply => { result = reply; done.Set(); });
+            posVpn.ProcessKeyedTransactionAsync(SlimCDPOSVPNTests.Sale("5.00"), new DeviceKeyedTransactionConfig(), 0, reply => { result = reply; done.Set(); });
 
             Assert.Equal("Success", posVpn.CancelTransaction().response);
             Assert.True(done.WaitOne(TimeSpan.FromSeconds(20)));
@@ -200,8 +200,8 @@ public class PosVpnJobTests
     {
         var done = new ManualResetEvent(false);
         DeviceTransactionReply result = null;
-        var posVpn = Connect(SlimCDPOSVPNJobTests.Pad());
-        posVpn.ProcessTransactionAsync(SlimCDPOSVPNJobTests.Sale("6.00"), new DeviceTransactionConfig { cfg_deferredAmount = "1" }, 0, reply => { result = reply; done.Set(); });
+        var posVpn = Connect(SlimCDPOSVPNTests.Pad());
+        posVpn.ProcessTransactionAsync(SlimCDPOSVPNTests.Sale("6.00"), new DeviceTransactionConfig { cfg_deferredAmount = "1" }, 0, reply => { result = reply; done.Set(); });
 
         posVpn.Dispose();
         Assert.True(done.WaitOne(TimeSpan.FromSeconds(20)));
@@ -211,7 +211,7 @@ public class PosVpnJobTests
     [Fact]
     public void ResetAndRebootReturnTheDevice()
     {
-        using (var posVpn = Connect(SlimCDPOSVPNJobTests.Pad(dllClass: "Ingenico", port: 12000)))
+        using (var posVpn = Connect(SlimCDPOSVPNTests.Pad(dllClass: "Ingenico", port: 12000)))
         {
             Assert.Equal("INGNAR", posVpn.Reset().deviceMake);
             var reboot = posVpn.Reboot();
@@ -223,14 +223,14 @@ public class PosVpnJobTests
     [Fact]
     public void VpnIdsAndPinPadsPairEachBoxWithItsPads()
     {
-        using (var posVpn = Connect(SlimCDPOSVPNJobTests.Pad()))
+        using (var posVpn = Connect(SlimCDPOSVPNTests.Pad()))
         {
             var reply = posVpn.GetClientVpnIdsAndPinPads();
             Assert.Equal("Success", reply.response);
             Assert.Equal(new[] { "TEST1", "TEST2" }, reply.VpnBoxPinPads.Select(pair => pair.Box.VpnClientCn));
             Assert.Equal(new[] { "VERIFONE", "INGENICO" }, reply.VpnBoxPinPads[0].PinPads.Select(pad => pad.DLLclass));
         }
-        using (var wrong = Connect(SlimCDPOSVPNJobTests.Pad(password: "wrong")))
+        using (var wrong = Connect(SlimCDPOSVPNTests.Pad(password: "wrong")))
         {
             var reply = wrong.GetClientVpnIdsAndPinPads();
             Assert.Equal("Error", reply.response);
@@ -242,10 +242,10 @@ public class PosVpnJobTests
     public void ApiSaleAndFormCalls()
     {
         IPosVpnApi api = new PosVpnApi("Verifone", isTestingServer: true);
-        var pad = SlimCDPOSVPNJobTests.Pad();
-        var sale = api.ProcessTransaction(pad, new DeviceTransactionConfig(), SlimCDPOSVPNJobTests.Sale("4.00"), CancellationToken.None);
+        var pad = SlimCDPOSVPNTests.Pad();
+        var sale = api.ProcessTransaction(pad, new DeviceTransactionConfig(), SlimCDPOSVPNTests.Sale("4.00"), CancellationToken.None);
         Assert.Equal("Y", sale.approved);
-        Assert.Equal("N", api.ProcessKeyedTransaction(pad, new DeviceKeyedTransactionConfig(), SlimCDPOSVPNJobTests.Sale("4.01"), CancellationToken.None).approved);
+        Assert.Equal("N", api.ProcessKeyedTransaction(pad, new DeviceKeyedTransactionConfig(), SlimCDPOSVPNTests.Sale("4.01"), CancellationToken.None).approved);
 
         var start = api.ProcessFormStart(new formRequest { connectReq = pad, formReq = new DeviceFormRequest { FormName = "SURVEY", Prompts = new[] { new FormPrompt { Id = "p1", Text = "Rate us" } } } }, CancellationToken.None);
         Assert.Equal("Success", start.response);

@@ -33,10 +33,10 @@ namespace ObviRioExample
                         Console.WriteLine("connected: " + posVpn.IsPinPadConnected());
                         break;
                     case "sale":
-                        RunAsync(posVpn, keyed: false);
+                        RunAsyncSale(posVpn, keyed: false);
                         break;
                     case "keyed-cancel":
-                        RunAsync(posVpn, keyed: true);
+                        RunAsyncSale(posVpn, keyed: true);
                         break;
                     case "reset":
                         Print(posVpn.Reset());
@@ -83,7 +83,7 @@ namespace ObviRioExample
         /// A sale with status and result callbacks: a plain one whose amount is set while it runs,
         /// or a keyed one that is cancelled while it runs.
         /// </summary>
-        private static void RunAsync(PosVpn posVpn, bool keyed)
+        private static void RunAsyncSale(PosVpn posVpn, bool keyed)
         {
             var done = new ManualResetEvent(false);
             Action<DeviceTransactionReply> result = reply => { PrintSale(reply); done.Set(); };
